@@ -1,0 +1,767 @@
+using System;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace QuaraRia
+{
+    public partial class Form1 : global::System.Windows.Forms.Form
+    {
+
+        public void WritePresetTitle()
+        {
+            int PresetNumberChk;
+            int i;
+            int LoopCount;
+            string PresetTitleTmp;
+            int StoreAsc;
+            string PresetTitleTmp1;
+
+            PresetNumberChk = List_Preset.SelectedIndex;
+            i = 0;
+
+            PresetTitleTmp = Strings.RTrim(TxtPresetTitle.Text) + "                ";
+            PresetTitleTmp1 = "";
+            MdlGlobalConstant.PresetNumber = List_Preset.SelectedIndex;
+            for (i = 1; i <= 16; i++)
+            {
+                StoreAsc = Strings.Asc(Strings.Mid(PresetTitleTmp, i, 1));
+                if (StoreAsc < 32 | StoreAsc > 125)
+                    StoreAsc = 32;
+                MdlGlobalConstant.SysExBuffer[PresetNumberChk, 104 + i - 1] = (byte)StoreAsc;
+            }
+            if (List_Preset.SelectedIndex <= 53)
+            {
+                List_Preset.Items[List_Preset.SelectedIndex] = " BK0" + Conversions.ToString(PresetNumberChk / 6 + 1) + " PRST" + Conversions.ToString((PresetNumberChk) % 6 + 1) + " : " + TxtPresetTitle.Text;
+                List_AvPreset.Items[List_Preset.SelectedIndex] = " BK0" + Conversions.ToString(PresetNumberChk / 6 + 1) + " PRST" + Conversions.ToString((PresetNumberChk) % 6 + 1) + " : " + TxtPresetTitle.Text;
+            }
+            else if (List_Preset.SelectedIndex >= 54 & List_Preset.SelectedIndex < 360)
+            {
+                List_Preset.Items[List_Preset.SelectedIndex] = " BK" + Conversions.ToString(PresetNumberChk / 6 + 1) + " PRST" + Conversions.ToString((PresetNumberChk) % 6 + 1) + " : " + TxtPresetTitle.Text;
+                List_AvPreset.Items[List_Preset.SelectedIndex] = " BK" + Conversions.ToString(PresetNumberChk / 6 + 1) + " PRST" + Conversions.ToString((PresetNumberChk) % 6 + 1) + " : " + TxtPresetTitle.Text;
+            }
+            else
+                List_Preset.Items[List_Preset.SelectedIndex] = " GLOB PRST  : " + TxtPresetTitle.Text;
+
+            i = 0;
+            do
+            {
+                if (MdlGlobalConstant.PresetInSong[i] == List_Preset.SelectedIndex)
+                    if (List_Preset.SelectedIndex < 9)
+                        List_PresetInSong.Items[i] = " PRST" + Conversions.ToString(i + 1) + " : " + TxtPresetTitle.Text;
+                i = i + 1;
+                LoopCount = 5;
+            }
+            while (i <= LoopCount);
+        }
+
+        private void List_Song_MouseClick(object sender, global::System.Windows.Forms.MouseEventArgs e)
+        {
+            int a;
+
+            a = List_Song.SelectedIndex;
+            MdlGlobalConstant.SongNumber = a;
+            TxtSongTitle.Text = "";
+            SongTitleChange(a);
+            List_PresetInSong.Items.Clear();
+            Display_PresetInSong();
+        }
+
+
+        public void SongTitleChange(int i_index)
+        {
+            string AscTrans;
+            string AscTrans2;
+            int i;
+            int LoopCount;
+
+            AscTrans = "";
+            AscTrans2 = "";
+            i = 0;
+            do
+            {
+                int AscTmp;
+                AscTmp = MdlGlobalConstant.SysExBuffer[i_index + 361, 48 + i];
+                if (AscTmp > 31 & AscTmp < 126)
+                    AscTrans2 = Conversions.ToString(Strings.Chr(AscTmp));
+                else
+                {
+                    AscTrans2 = " ";
+                }
+                AscTrans = AscTrans + AscTrans2;    // 指定した文字列を格納しています。
+                i = i + 1;
+                LoopCount = 15;
+            }
+            while (i <= LoopCount);
+
+            TxtSongTitle.Text = TxtSongTitle.Text + Strings.RTrim(AscTrans);
+            SongTitleNumber.Text = Conversions.ToString(Strings.Len(TxtSongTitle.Text)) + " / 16 ";
+        }
+
+        private void TxtSongTitle_TextChanged(object sender, global::System.EventArgs e)
+        {
+
+        }
+
+        private void TxtSongTitle_KeyUp(object sender, global::System.Windows.Forms.KeyEventArgs e)
+        {
+            if (Strings.Len(TxtSongTitle.Text) > 16)
+                TxtSongTitle.Text = Strings.Mid(TxtSongTitle.Text, 1, 16);
+            SongTitleNumber.Text = Conversions.ToString(Strings.Len(TxtSongTitle.Text)) + " / 16 ";
+            WriteSongTitle();
+        }
+
+        private void TxtSongTitle_GotFocus(object sender, global::System.EventArgs e)
+        {
+            TxtSongTitle.SelectionStart = Strings.Len(TxtSongTitle.Text);
+        }
+
+        public void WriteSongTitle()
+        {
+            int SongNumberChk;
+            int i;
+            int LoopCount;
+            string SongTitleTmp;
+            int StoreAsc;
+            string SongTitleTmp1;
+
+            SongNumberChk = List_Song.SelectedIndex;
+            i = 0;
+
+            SongTitleTmp = Strings.RTrim(TxtSongTitle.Text) + "                ";
+            SongTitleTmp1 = "";
+            MdlGlobalConstant.SongNumber = List_Song.SelectedIndex;
+            for (i = 1; i <= 16; i++)
+            {
+                StoreAsc = Strings.Asc(Strings.Mid(SongTitleTmp, i, 1));
+                if (StoreAsc < 32 | StoreAsc > 125)
+                    StoreAsc = 32;
+                MdlGlobalConstant.SysExBuffer[SongNumberChk + 361, 48 + i - 1] = (byte)StoreAsc;
+            }
+            if (List_Song.SelectedIndex < 9)
+            {
+                List_Song.Items[List_Song.SelectedIndex] = " SONG 0" + Conversions.ToString(SongNumberChk + 1) + " : " + TxtSongTitle.Text;
+                List_AvSong.Items[List_Song.SelectedIndex] = " SONG 0" + Conversions.ToString(SongNumberChk + 1) + " : " + TxtSongTitle.Text;
+            }
+            else
+            {
+                List_Song.Items[List_Song.SelectedIndex] = " SONG " + Conversions.ToString(SongNumberChk + 1) + " : " + TxtSongTitle.Text;
+                List_AvSong.Items[List_Song.SelectedIndex] = " SONG " + Conversions.ToString(SongNumberChk + 1) + " : " + TxtSongTitle.Text;
+            }
+            i = 0;
+            do
+            {
+                if (MdlGlobalConstant.SongInSet[i] == List_Song.SelectedIndex)
+                    if (List_Song.SelectedIndex < 9)
+                        List_SongInSet.Items[i] = " SONG 0" + Conversions.ToString(SongNumberChk + 1) + " : " + TxtSongTitle.Text;
+                    else
+                    {
+                        List_SongInSet.Items[i] = " SONG " + Conversions.ToString(SongNumberChk + 1) + " : " + TxtSongTitle.Text;
+                    }
+                i = i + 1;
+                LoopCount = 39;
+            }
+            while (i <= LoopCount);
+        }
+
+
+        private void List_PresetInSong_MouseClick(object sender, global::System.Windows.Forms.MouseEventArgs e)
+        {
+            int SongNumberChk;
+            int PresetInSongChk;
+            int BpmMsb;
+            int BpmLsb;
+
+            SongNumberChk = List_Song.SelectedIndex;
+            PresetInSongChk = List_PresetInSong.SelectedIndex;
+            List_AvPreset.SelectedIndex = (int)MdlGlobalConstant.PresetInSong[PresetInSongChk];
+            BpmMsb = MdlGlobalConstant.SysExBuffer[SongNumberChk + 361, PresetInSongChk * 8 + 2];
+            BpmLsb = MdlGlobalConstant.SysExBuffer[SongNumberChk + 361, PresetInSongChk * 8 + 3];
+            MdlGlobalConstant.SongBpm = BpmMsb * 128 + BpmLsb;
+            BpmSBpm_CmbBox.Text = Conversions.ToString(BpmSBpm_CmbBox.Items[(MdlGlobalConstant.SongBpm - 40)]);
+        }
+
+        private void List_AvPreset_MouseDoubleClick(object sender, global::System.Windows.Forms.MouseEventArgs e)
+        {
+            int SongNumberChk;
+            int PresetInSongChk;
+            int List_AvPresetChk;
+            int AscTrans;
+            string AscTrans2;
+            string AscTrans3;
+            int rem;
+            int quo;
+
+            SongNumberChk = List_Song.SelectedIndex;
+            PresetInSongChk = List_PresetInSong.SelectedIndex;
+            List_AvPresetChk = List_AvPreset.SelectedIndex;
+            AscTrans = 0;
+            AscTrans2 = "";
+            AscTrans3 = "";
+            quo = Math.DivRem(List_AvPresetChk, 128, out rem);           // /128
+            MdlGlobalConstant.SysExBuffer[SongNumberChk + 361, PresetInSongChk * 8] = (byte)quo;
+            rem = List_AvPresetChk % 128;
+            MdlGlobalConstant.SysExBuffer[SongNumberChk + 361, PresetInSongChk * 8 + 1] = checked((byte)rem);
+            MdlGlobalConstant.PresetInSong[PresetInSongChk] = List_AvPresetChk;
+            rem = 0;
+            do
+            {
+                AscTrans = MdlGlobalConstant.SysExBuffer[List_AvPresetChk, 104 + rem];
+                if (AscTrans > 31 & AscTrans < 126)
+                    AscTrans2 = Conversions.ToString(Strings.Chr(AscTrans));
+                else
+                {
+                    AscTrans2 = " ";
+                }
+                AscTrans3 = AscTrans3 + AscTrans2;    //  指定した文字列を格納しています。
+                rem = rem + 1;
+            }
+            while (rem <= 15);
+            List_PresetInSong.Items[PresetInSongChk] = " PRST" + Conversions.ToString(PresetInSongChk + 1) + " : " + AscTrans3;
+            AscTrans2 = "";
+            AscTrans3 = "";
+        }
+
+        private void List_Set_MouseClick(object sender, global::System.Windows.Forms.MouseEventArgs e)
+        {
+            int kaz;
+            kaz = List_Set.SelectedIndex;
+            MdlGlobalConstant.SetNumber = kaz;
+            List_SongInSet.Items.Clear();
+            Display_SongInSet();
+        }
+
+        private void List_SongInSet_MouseClick(object sender, global::System.Windows.Forms.MouseEventArgs e)
+        {
+            int List_SongInSetChk;
+            List_SongInSetChk = List_SongInSet.SelectedIndex;
+            List_AvSong.SelectedIndex = MdlGlobalConstant.SongInSet[List_SongInSetChk];
+        }
+
+        private void List_AvSong_MouseDoubleClick(object sender, global::System.Windows.Forms.MouseEventArgs e)
+        {
+            int SetNumberChk;
+            int List_SongInSetChk;
+            int List_AvSongChk;
+            int AscTrans;
+            string AscTrans2;
+            string AscTrans3;
+
+            SetNumberChk = List_Set.SelectedIndex;
+            List_SongInSetChk = List_SongInSet.SelectedIndex;
+            List_AvSongChk = List_AvSong.SelectedIndex;
+            AscTrans = 0;
+            AscTrans2 = "";
+            AscTrans3 = "";
+            MdlGlobalConstant.SysExBuffer[SetNumberChk + 460, List_SongInSetChk] = (byte)List_AvSongChk;
+            MdlGlobalConstant.SongInSet[List_SongInSetChk] = List_AvSongChk;
+            int i = 0;
+            do
+            {
+                AscTrans = MdlGlobalConstant.SysExBuffer[List_AvSongChk + 361, 48 + i];
+                if (AscTrans > 31 & AscTrans < 126)
+                    AscTrans2 = Conversions.ToString(Strings.Chr(AscTrans));
+                else
+                {
+                    AscTrans2 = " ";
+                }
+                AscTrans3 = AscTrans3 + AscTrans2;    // 指定した文字列を格納しています。
+                i = i + 1;
+            }
+            while (i <= 15);
+            if (List_SongInSetChk < 9)
+                List_SongInSet.Items[List_SongInSetChk] = " SONG 0" + Conversions.ToString(List_SongInSetChk + 1) + " : " + AscTrans3;
+            else
+            {
+                List_SongInSet.Items[List_SongInSetChk] = " SONG " + Conversions.ToString(List_SongInSetChk + 1) + " : " + AscTrans3;
+            }
+
+            AscTrans2 = "";
+            AscTrans3 = "";
+        }
+
+        private void Button1_Click(object eventSender, global::System.EventArgs eventArgs)
+        {
+            {
+                int Filekazu;
+                int BufferWritePoint;
+                int i;
+                string HexText;
+                string Tmp;
+                int LoopCount;
+
+                Filekazu = Conversions.ToInteger(TextBox1.Text);
+                HexText = "";
+                Tmp = "";
+                BufferWritePoint = 0;
+                do
+                {
+                    i = 0;
+                    do
+                    {
+                        int dummy;
+
+                        dummy = BufferWritePoint * 16 + i;
+                        if (dummy < 10)
+                        {
+                            if (Strings.Len(Conversion.Hex(MdlGlobalConstant.SysExBuffer[Filekazu, dummy])) == 1)
+                                HexText = HexText + "00" + Conversions.ToString(dummy) + ":0" + Conversion.Hex(MdlGlobalConstant.SysExBuffer[Filekazu, dummy]) + "   ";
+                            else
+                                HexText = HexText + "00" + Conversions.ToString(dummy) + ":" + Conversion.Hex(MdlGlobalConstant.SysExBuffer[Filekazu, dummy]) + "   ";
+                        }
+                        else if (dummy >= 10 & dummy <= 99)
+                        {
+                            if (Strings.Len(Conversion.Hex(MdlGlobalConstant.SysExBuffer[Filekazu, dummy])) == 1)
+                                HexText = HexText + "0" + Conversions.ToString(dummy) + ":0" + Conversion.Hex(MdlGlobalConstant.SysExBuffer[Filekazu, dummy]) + "   ";
+                            else
+                                HexText = HexText + "0" + Conversions.ToString(dummy) + ":" + Conversion.Hex(MdlGlobalConstant.SysExBuffer[Filekazu, dummy]) + "   ";
+                        }
+                        else if (Strings.Len(Conversion.Hex(MdlGlobalConstant.SysExBuffer[Filekazu, dummy])) == 1)
+                            HexText = HexText + Conversions.ToString(dummy) + ":0" + Conversion.Hex(MdlGlobalConstant.SysExBuffer[Filekazu, dummy]) + "   ";
+                        else
+                        {
+                            HexText = HexText + Conversions.ToString(dummy) + ":" + Conversion.Hex(MdlGlobalConstant.SysExBuffer[Filekazu, dummy]) + "   ";
+                        }
+                        i = i + 1;
+                        LoopCount = 15;
+                    }
+                    while (i <= LoopCount);
+                    BufferWritePoint = BufferWritePoint + 1;
+                    LoopCount = 7;
+                }
+                while (BufferWritePoint <= LoopCount);
+                RichTextBox1.Text = HexText;
+                i = 0;
+                do
+                {
+                    if (Strings.Len(Conversion.Hex(MdlGlobalConstant.FirmwareBuffer[Filekazu, i])) == 1)
+                        Tmp = Tmp + "0" + Conversion.Hex(MdlGlobalConstant.FirmwareBuffer[Filekazu, i]) + "  ";
+                    else
+                    {
+                        Tmp = Tmp + Conversion.Hex(MdlGlobalConstant.FirmwareBuffer[Filekazu, i]) + " ";
+                    }
+                    i = i + 1;
+                    LoopCount = 49;
+                }
+                while (i <= LoopCount);
+                RichTextBox4.Text = Tmp;
+            }
+        }
+
+
+        private void L1ChkBox_Click(object eventSender, global::System.EventArgs eventArgs)
+        {
+            {
+                int[] SelectIa_ChkArray = new int[8];
+                int i;
+                int LoopCount;
+
+                i = 0;
+                do
+                {
+                    if (MdlGlobalConstant.SelectIa_ChkBox[i].Checked)
+                        SelectIa_ChkArray[i] = 1;
+                    else
+                    {
+                        SelectIa_ChkArray[i] = 0;
+                    }
+                    i = i + 1;
+                    LoopCount = 6;
+                }
+                while (i <= LoopCount);
+                MdlGlobalConstant.SysExBuffer[List_Preset.SelectedIndex, 0] = (byte)(SelectIa_ChkArray[0] * 1 + SelectIa_ChkArray[1] * 2 + SelectIa_ChkArray[2] * 4 + SelectIa_ChkArray[3] * 8 + SelectIa_ChkArray[4] * 16 + SelectIa_ChkArray[5] * 32 + SelectIa_ChkArray[6] * 64);
+            }
+        }
+
+        private void L8CkBox_Click(object eventSender, global::System.EventArgs eventArgs)
+        {
+            {
+                int[] SelectIa_ChkArray = new int[8];
+                int i;
+                int LoopCount;
+
+                i = 0;
+                do
+                {
+                    if (MdlGlobalConstant.SelectIa_ChkBox[i + 7].Checked)
+                        SelectIa_ChkArray[i] = 1;
+                    else
+                    {
+                        SelectIa_ChkArray[i] = 0;
+                    }
+                    i = i + 1;
+                    LoopCount = 6;
+                }
+                while (i <= LoopCount);
+                MdlGlobalConstant.SysExBuffer[List_Preset.SelectedIndex, 1] = (byte)(SelectIa_ChkArray[0] * 1 + SelectIa_ChkArray[1] * 2 + SelectIa_ChkArray[2] * 4 + SelectIa_ChkArray[3] * 8 + SelectIa_ChkArray[4] * 16 + SelectIa_ChkArray[5] * 32 + SelectIa_ChkArray[6] * 64);
+            }
+        }
+
+        private void OLCkBox_Click(object eventSender, global::System.EventArgs eventArgs)
+        {
+            {
+                int[] SelectIa_ChkArray = new int[8];
+                int i;
+                int LoopCount;
+
+                i = 0;
+                do
+                {
+                    if (MdlGlobalConstant.SelectIa_ChkBox[i + 14].Checked)
+                        SelectIa_ChkArray[i] = 1;
+                    else
+                    {
+                        SelectIa_ChkArray[i] = 0;
+                    }
+                    i = i + 1;
+                    LoopCount = 4;
+                }
+                while (i <= LoopCount);
+                MdlGlobalConstant.SysExBuffer[List_Preset.SelectedIndex, 2] = (byte)(SelectIa_ChkArray[0] * 1 + SelectIa_ChkArray[1] * 2 + SelectIa_ChkArray[2] * 4 + SelectIa_ChkArray[3] * 8 + SelectIa_ChkArray[4] * 16);
+            }
+        }
+
+        private void C1CkBox_Click(object eventSender, global::System.EventArgs eventArgs)
+        {
+            {
+                int[] SelectIa_ChkArray = new int[8];
+                int i;
+                int LoopCount;
+
+                i = 0;
+                do
+                {
+                    if (MdlGlobalConstant.SelectIa_ChkBox[i + 19].Checked)
+                        SelectIa_ChkArray[i] = 1;
+                    else
+                    {
+                        SelectIa_ChkArray[i] = 0;
+                    }
+                    i = i + 1;
+                    LoopCount = 6;
+                }
+                while (i <= LoopCount);
+                MdlGlobalConstant.SysExBuffer[List_Preset.SelectedIndex, 3] = (byte)(SelectIa_ChkArray[0] * 1 + SelectIa_ChkArray[1] * 2 + SelectIa_ChkArray[2] * 4 + SelectIa_ChkArray[3] * 8 + SelectIa_ChkArray[4] * 16 + SelectIa_ChkArray[5] * 32 + SelectIa_ChkArray[6] * 64);
+            }
+        }
+
+        public void ComboBox_Ini()
+        {
+            int StoreInteger;
+            int i;
+            int LoopCount;
+            int LoopCount1;
+
+            BpmPSel_CmbBox.Items.Add("PST");
+            BpmPSel_CmbBox.Items.Add("GLB");
+            XpdlPSel_CmbBox.Items.Add("PST");
+            XpdlPSel_CmbBox.Items.Add("GLB");
+            StoreInteger = 0;
+            do
+            {
+                i = 0;
+                {
+                    do
+                    {
+                        MdlGlobalConstant.SelectPcMsb_CmbBox[i].Items.Add(StoreInteger);
+                        MdlGlobalConstant.SelectPcLsb_CmbBox[i].Items.Add(StoreInteger);
+                        MdlGlobalConstant.SelectPcNum_CmbBox[i].Items.Add(StoreInteger + 1);
+                        MdlGlobalConstant.SelectCcNum_CmbBox[i].Items.Add(StoreInteger);
+                        MdlGlobalConstant.SelectCcVal_CmbBox[i].Items.Add(StoreInteger);
+                        i = i + 1;
+                        LoopCount = 7;
+                    }
+                    while (i <= LoopCount);
+                }
+                i = 0;
+                {
+                    do
+                    {
+                        MdlGlobalConstant.SelectXpdlP_CmbBox[i + 2].Items.Add(StoreInteger);
+                        i = i + 1;
+                        LoopCount = 3;
+                    }
+                    while (i <= LoopCount);
+                }
+                StoreInteger = StoreInteger + 1;
+                LoopCount = 127;
+            }
+            while (StoreInteger <= LoopCount);
+            StoreInteger = 0;
+            do
+            {
+                MdlGlobalConstant.SelectPcMsb_CmbBox[StoreInteger].Items.Add("OFF");
+                MdlGlobalConstant.SelectPcLsb_CmbBox[StoreInteger].Items.Add("OFF");
+                MdlGlobalConstant.SelectPcNum_CmbBox[StoreInteger].Items.Add("OFF");
+                MdlGlobalConstant.SelectCcNum_CmbBox[StoreInteger].Items.Add("OFF");
+                StoreInteger = StoreInteger + 1;
+                LoopCount = 7;
+            }
+            while (StoreInteger <= LoopCount);
+
+            XpdlPNum_CmbBox.Items.Add("OFF");
+            XpdlPBeg_CmbBox.Items.Add("OFF");
+            XpdlPBeg_CmbBox.Items.Add("PDL");
+
+            StoreInteger = 1;
+            float StoreInteger2;
+            do
+            {
+                i = 0;
+                {
+                    do
+                    {
+                        MdlGlobalConstant.SelectPcCh_CmbBox[i].Items.Add(StoreInteger);
+                        MdlGlobalConstant.SelectCcCh_CmbBox[i].Items.Add(StoreInteger);
+                        i = i + 1;
+                        StoreInteger2 = 7;
+                    }
+                    while (i <= StoreInteger2);
+                }
+                MdlGlobalConstant.SelectXpdlP_CmbBox[1].Items.Add(StoreInteger);
+                StoreInteger = StoreInteger + 1;
+                StoreInteger2 = 16;
+            }
+            while (StoreInteger <= StoreInteger2);
+
+            StoreInteger = 40;
+            do
+            {
+                BpmPBpm_CmbBox.Items.Add(StoreInteger);
+                StoreInteger = StoreInteger + 1;
+                LoopCount = 209;
+            }
+            while (StoreInteger <= LoopCount);
+            BpmPBpm_CmbBox.Items.Add("OFF");
+
+            StoreInteger = 0;
+            do
+            {
+                i = 0;
+                {
+                    do
+                    {
+                        MdlGlobalConstant.SelectGCcNum_CmbBox[i].Items.Add(StoreInteger);
+                        MdlGlobalConstant.SelectGCcVOn_CmbBox[i].Items.Add(StoreInteger);
+                        MdlGlobalConstant.SelectGCcVOff_CmbBox[i].Items.Add(StoreInteger);
+                        i = i + 1;
+                        LoopCount1 = 27;
+                    }
+                    while (i <= LoopCount1);
+                }
+                StoreInteger = StoreInteger + 1;
+                LoopCount = 127;
+            }
+            while (StoreInteger <= LoopCount);
+            i = 0;
+            {
+                do
+                {
+                    MdlGlobalConstant.SelectGCcNum_CmbBox[i].Items.Add("OFF");
+                    MdlGlobalConstant.SelectGCcVOn_CmbBox[i].Items.Add("OFF");
+                    MdlGlobalConstant.SelectGCcVOff_CmbBox[i].Items.Add("OFF");
+                    i = i + 1;
+                    LoopCount1 = 25;
+                }
+                while (i <= LoopCount1);
+            }
+            MdlGlobalConstant.SelectGCcNum_CmbBox[27].Items.Add("OFF");
+            MdlGlobalConstant.SelectGCcVOn_CmbBox[27].Items.Add("OFF");
+            MdlGlobalConstant.SelectGCcVOff_CmbBox[27].Items.Add("OFF");
+            MdlGlobalConstant.SelectGCcNum_CmbBox[26].Items.Add("OFF");
+
+            StoreInteger = 1;
+            do
+            {
+                i = 0;
+                {
+                    do
+                    {
+                        MdlGlobalConstant.SelectGCcCh_CmbBox[i].Items.Add(StoreInteger);
+                        i = i + 1;
+                        LoopCount1 = 27;
+                    }
+                    while (i <= LoopCount1);
+                }
+                MidiInCh_CmbBox.Items.Add(StoreInteger);
+                StoreInteger = StoreInteger + 1;
+                LoopCount = 16;
+            }
+            while (StoreInteger <= LoopCount);
+
+            MidiInCh_CmbBox.Items.Add("--");
+            MidiOutThru_CmbBox.Items.Add("OUT");
+            MidiOutThru_CmbBox.Items.Add("THRU");
+            UtilOpMode_CmbBox.Items.Add("PRESET");
+            UtilOpMode_CmbBox.Items.Add("SONG");
+            StoreInteger = 1;
+            do
+            {
+                UtilOpMode_CmbBox.Items.Add("SET " + Conversions.ToString(StoreInteger));
+                StoreInteger = StoreInteger + 1;
+                LoopCount = 40;
+            }
+            while (StoreInteger <= LoopCount);
+
+            UtilClickless_CmbBox.Items.Add("OFF");
+            UtilClickless_CmbBox.Items.Add("I/O BF CHANGE");
+            UtilClickless_CmbBox.Items.Add("ALWAYS ON");
+
+            UtilMutePosition_CmbBox.Items.Add("VOL.LOOP");
+            UtilMutePosition_CmbBox.Items.Add("OUTPUT");
+            UtilMutePosition_CmbBox.Items.Add("NO ASSIGN");
+
+            StoreInteger = 1;
+            do
+            {
+                UtilMaxBankNum_CmbBox.Items.Add(StoreInteger);
+                StoreInteger = StoreInteger + 1;
+                LoopCount = 60;
+            }
+            while (StoreInteger <= LoopCount);
+
+            UtilDupPcSend_CmbBox.Items.Add("OFF");
+            UtilDupPcSend_CmbBox.Items.Add("ON");
+
+            UtilTempoSyncWith_CmbBox.Items.Add("OFF");
+            UtilTempoSyncWith_CmbBox.Items.Add("MTC");
+            UtilTempoSyncWith_CmbBox.Items.Add("F3");
+            UtilTempoSyncWith_CmbBox.Items.Add("MTC+F3");
+
+            UtilTempoSyncTime_CmbBox.Items.Add("1 BAR");
+            UtilTempoSyncTime_CmbBox.Items.Add("2 BARS");
+            UtilTempoSyncTime_CmbBox.Items.Add("CONTINUE");
+
+            StoreInteger = 1;
+            do
+            {
+                UtilXpdlRate_CmbBox.Items.Add(Conversions.ToString(StoreInteger) + " ms");
+                StoreInteger = StoreInteger + 1;
+                LoopCount = 50;
+            }
+            while (StoreInteger <= LoopCount);
+
+            UtilFs1_CmbBox.Items.Add("LATCHED");
+            UtilFs1_CmbBox.Items.Add("MOMENTARY");
+            UtilFs1_CmbBox.Items.Add("REV LATCH");
+            UtilFs2_CmbBox.Items.Add("LATCHED");
+            UtilFs2_CmbBox.Items.Add("MOMENTARY");
+            UtilFs2_CmbBox.Items.Add("REV LATCH");
+            UtilFs3_CmbBox.Items.Add("LATCHED");
+            UtilFs3_CmbBox.Items.Add("MOMENTARY");
+            UtilFs3_CmbBox.Items.Add("REV LATCH");
+            UtilFs4_CmbBox.Items.Add("LATCHED");
+            UtilFs4_CmbBox.Items.Add("MOMENTARY");
+            UtilFs4_CmbBox.Items.Add("REV LATCH");
+
+            UtilLp8Return_CmbBox.Items.Add("MONO");
+            UtilLp8Return_CmbBox.Items.Add("STEREO");
+            UtilLp9Return_CmbBox.Items.Add("MONO");
+            UtilLp9Return_CmbBox.Items.Add("STEREO");
+
+            UtilLp9SendSprit_CmbBox.Items.Add("OFF");
+            UtilLp9SendSprit_CmbBox.Items.Add("ON");
+
+            UtilHoldIa2Mute_CmbBox.Items.Add("MUTE");
+            UtilHoldIa2Mute_CmbBox.Items.Add("IA2");
+
+            UtilGlobalPreset_CmbBox.Items.Add("ENABLE");
+            UtilGlobalPreset_CmbBox.Items.Add("DISABLE");
+
+            UtilLpOnMute_CmbBox.Items.Add("NO ASSIGN");
+            UtilLpOnMute_CmbBox.Items.Add("LOOP1");
+            UtilLpOnMute_CmbBox.Items.Add("LOOP2");
+            UtilLpOnMute_CmbBox.Items.Add("LOOP3");
+            UtilLpOnMute_CmbBox.Items.Add("LOOP4");
+            UtilLpOnMute_CmbBox.Items.Add("LOOP5");
+            UtilLpOnMute_CmbBox.Items.Add("LOOP6");
+            UtilLpOnMute_CmbBox.Items.Add("LOOP7");
+            UtilLpOnMute_CmbBox.Items.Add("LOOP8");
+            UtilLpOnMute_CmbBox.Items.Add("LOOP9");
+
+            UtilGroupSelect_CmbBox.Items.Add("NO ASSIGN");
+            UtilGroupSelect_CmbBox.Items.Add("C1 TO C2");
+            UtilGroupSelect_CmbBox.Items.Add("C1 TO C3");
+            UtilGroupSelect_CmbBox.Items.Add("C1 TO C4");
+            UtilGroupSelect_CmbBox.Items.Add("C1 TO C5");
+            UtilGroupSelect_CmbBox.Items.Add("C1 TO C6");
+            UtilGroupSelect_CmbBox.Items.Add("C1 TO C7");
+
+            int i1;
+            StoreInteger = 1;
+            do
+            {
+                i1 = 1;
+                {
+                    do
+                    {
+                        if (StoreInteger < 10)
+                            PresetCopy_CmbBox.Items.Add(" BK0" + Conversions.ToString(StoreInteger) + " PRST" + Conversions.ToString(i1));
+                        else
+                        {
+                            PresetCopy_CmbBox.Items.Add(" BK" + Conversions.ToString(StoreInteger) + " PRST" + Conversions.ToString(i1));
+                        }
+                        i1 = i1 + 1;
+                        LoopCount = 6;
+                    }
+                    while (i1 <= LoopCount);
+                }
+                StoreInteger = StoreInteger + 1;
+                LoopCount = 60;
+            }
+            while (StoreInteger <= LoopCount);
+            PresetCopy_CmbBox.Items.Add(" GLOB PRST");
+            PresetCopy_CmbBox.Items.Add(" All PRST (ROUTING)");
+
+            StoreInteger = 1;
+            do
+            {
+                if (StoreInteger < 10)
+                    SongCopy_CmbBox.Items.Add(" SONG 0" + Conversions.ToString(StoreInteger));
+                else
+                {
+                    SongCopy_CmbBox.Items.Add(" SONG " + Conversions.ToString(StoreInteger));
+                }
+                StoreInteger = StoreInteger + 1;
+                LoopCount = 99;
+            }
+            while (StoreInteger <= LoopCount);
+
+            StoreInteger = 1;
+            do
+            {
+                if (StoreInteger < 10)
+                    SetCopy_CmbBox.Items.Add(" SET 0" + Conversions.ToString(StoreInteger));
+                else
+                {
+                    SetCopy_CmbBox.Items.Add(" SET " + Conversions.ToString(StoreInteger));
+                }
+                StoreInteger = StoreInteger + 1;
+                LoopCount = 40;
+            }
+            while (StoreInteger <= LoopCount);
+
+            StoreInteger = 40;
+            do
+            {
+                BpmSBpm_CmbBox.Items.Add(StoreInteger);
+                StoreInteger = StoreInteger + 1;
+                LoopCount = 209;
+            }
+            while (StoreInteger <= LoopCount);
+            BpmSBpm_CmbBox.Items.Add("PST");
+            BpmSBpm_CmbBox.Items.Add("GLB");
+        }
+
+
+        private void Order0000_PB_Click(object sender, global::System.EventArgs e)
+        {
+            ChangeLpImg(0);
+        }
+
+        private void Order0100_PB_Click(object sender, global::System.EventArgs e)
+        {
+            ChangeLpImg(1);
+        }
+    }
+
+}
