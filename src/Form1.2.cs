@@ -7,15 +7,6 @@ namespace QuaraRia
 {
     public partial class Form1
     {
-        #region List_Preset
-
-
-        internal virtual System.Windows.Forms.ListBox List_Preset { get; set; }
-
-
-        #endregion
-
-
         #region "Loop Line Check"
 
         public void LoopOrderLineCheck()
@@ -656,6 +647,21 @@ namespace QuaraRia
         private void MixBtn_Click(System.Object sender, System.EventArgs e)
         {
             OrderChange(3);
+        }
+
+        public void ChangeLpImg(int n)
+        {
+            throw new NotImplementedException("Issue #3: loop-order editor");
+        }
+
+        public void SelectCursor()
+        {
+            throw new NotImplementedException("Issue #3: loop-order editor");
+        }
+
+        public void OrderChange(int n)
+        {
+            throw new NotImplementedException("Issue #3: loop-order editor");
         }
 
         /// <summary>

@@ -7,6 +7,261 @@ namespace QuaraRia
 {
     public partial class Form1 : Form
     {
+        private void CcL1Ch_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(0, 0);
+        }
+
+        private void CcL1Num_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(0, 1);
+        }
+
+        private void CcL1VOn_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(0, 2);
+        }
+
+        private void CcL1VOff_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(0, 3);
+        }
+
+        private void CcL2Ch_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(1, 0);
+        }
+
+        private void CcL2Num_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(1, 1);
+        }
+
+        private void CcL2VOn_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(1, 2);
+        }
+
+        private void CcL2VOff_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(1, 3);
+        }
+
+        private void CcL3Ch_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(2, 0);
+        }
+
+        private void CcL3Num_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(2, 1);
+        }
+
+        private void CcL3VOn_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(2, 2);
+        }
+
+        private void CcL3VOff_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(2, 3);
+        }
+
+        private void CcL4Ch_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(3, 0);
+        }
+
+        private void CcL4Num_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(3, 1);
+        }
+
+        private void CcL4VOn_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(3, 2);
+        }
+
+        private void CcL4VOff_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(3, 3);
+        }
+
+        private void CcL5Ch_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(4, 0);
+        }
+
+        private void CcL5Num_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(4, 1);
+        }
+
+        private void CcL5VOn_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(4, 2);
+        }
+
+        private void CcL5VOff_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(4, 3);
+        }
+
+        private void CcL6Ch_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(5, 0);
+        }
+
+        private void CcL6Num_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(5, 1);
+        }
+
+        private void CcL6VOn_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(5, 2);
+        }
+
+        private void CcL6VOff_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(5, 3);
+        }
+
+        private void CcL7Ch_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(6, 0);
+        }
+
+        private void CcL7Num_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(6, 1);
+        }
+
+        private void CcL7VOn_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(6, 2);
+        }
+
+        private void CcL7VOff_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(6, 3);
+        }
+
+        private void CcL8Ch_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(7, 0);
+        }
+
+        private void CcL8Num_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(7, 1);
+        }
+
+        private void CcL8VOn_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(7, 2);
+        }
+
+        private void CcL8VOff_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(7, 3);
+        }
+
+        private void CcL9Ch_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(8, 0);
+        }
+
+        private void CcL9Num_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(8, 1);
+        }
+
+        private void CcL9VOn_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(8, 2);
+        }
+
+        private void CcL9VOff_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(8, 3);
+        }
+
+        private void CcVLCh_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(9, 0);
+        }
+
+        private void CcVLNum_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(9, 1);
+        }
+
+        private void CcVLVOn_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(9, 2);
+        }
+
+        private void CcVLVOff_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(9, 3);
+        }
+
+        private void CcF1Ch_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(10, 0);
+        }
+
+        private void CcF1Num_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(10, 1);
+        }
+
+        private void CcF1VOn_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(10, 2);
+        }
+
+        private void CcF1VOff_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(10, 3);
+        }
+
+        private void CcF2Ch_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(11, 0);
+        }
+
+        private void CcF2Num_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(11, 1);
+        }
+
+        private void CcF2VOn_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(11, 2);
+        }
+
+        private void CcF2VOff_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(11, 3);
+        }
+
+        private void CcF3Ch_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(12, 0);
+        }
+
+        private void CcF3Num_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(12, 1);
+        }
+
+        private void CcF3VOn_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            GlobalCcChanged(12, 2);
+        }
+
         private void CcF3VOff_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             GlobalCcChanged(12, 3);

@@ -762,6 +762,116 @@ namespace QuaraRia
         {
             ChangeLpImg(1);
         }
+
+        private void Order0200_PB_Click(object sender, global::System.EventArgs e)
+        {
+            ChangeLpImg(2);
+        }
+
+        private void Order0300_PB_Click(object sender, global::System.EventArgs e)
+        {
+            ChangeLpImg(3);
+        }
+
+        private void Order0400_PB_Click(object sender, global::System.EventArgs e)
+        {
+            ChangeLpImg(4);
+        }
+
+        private void Order0500_PB_Click(object sender, global::System.EventArgs e)
+        {
+            ChangeLpImg(5);
+        }
+
+        private void Order0600_PB_Click(object sender, global::System.EventArgs e)
+        {
+            ChangeLpImg(6);
+        }
+
+        private void Order0700_PB_Click(object sender, global::System.EventArgs e)
+        {
+            ChangeLpImg(7);
+        }
+
+        private void Order0800_PB_Click(object sender, global::System.EventArgs e)
+        {
+            ChangeLpImg(8);
+        }
+
+        private void Order0900_PB_Click(object sender, global::System.EventArgs e)
+        {
+            ChangeLpImg(9);
+        }
+
+        private void Order1000_PB_Click(object sender, global::System.EventArgs e)
+        {
+            ChangeLpImg(10);
+        }
+
+        private void Order1100_PB_Click(object sender, global::System.EventArgs e)
+        {
+            ChangeLpImg(11);
+        }
+
+        private void Order0001_PB_Click(object sender, global::System.EventArgs e)
+        {
+            ChangeLpImg(12);
+        }
+
+        private void Order0101_PB_Click(object sender, global::System.EventArgs e)
+        {
+            ChangeLpImg(13);
+        }
+
+        private void Order0201_PB_Click(object sender, global::System.EventArgs e)
+        {
+            ChangeLpImg(14);
+        }
+
+        private void Order0301_PB_Click(object sender, global::System.EventArgs e)
+        {
+            ChangeLpImg(15);
+        }
+
+        private void Order0401_PB_Click(object sender, global::System.EventArgs e)
+        {
+            ChangeLpImg(16);
+        }
+
+        private void Order0501_PB_Click(object sender, global::System.EventArgs e)
+        {
+            ChangeLpImg(17);
+        }
+
+        private void Order0601_PB_Click(object sender, global::System.EventArgs e)
+        {
+            ChangeLpImg(18);
+        }
+
+        private void Order0701_PB_Click(object sender, global::System.EventArgs e)
+        {
+            ChangeLpImg(19);
+        }
+
+        private void Order0801_PB_Click(object sender, global::System.EventArgs e)
+        {
+            ChangeLpImg(20);
+        }
+
+        private void Order0901_PB_Click(object sender, global::System.EventArgs e)
+        {
+            ChangeLpImg(21);
+        }
+
+        private void Order1001_PB_Click(object sender, global::System.EventArgs e)
+        {
+            ChangeLpImg(22);
+        }
+
+        private void Order1101_PB_Click(object sender, global::System.EventArgs e)
+        {
+            ChangeLpImg(23);
+        }
     }
 
 }
