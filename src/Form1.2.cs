@@ -355,6 +355,8 @@ namespace QuaraRia
             {
                 MdlGlobalConstant.LoopOrderOrigin[1, j] = MdlGlobalConstant.SysExBuffer[List_Preset.SelectedIndex, j + 20];
             }
+            // Routing byte 19, which nothing else reads, keeps the preset's spill-over (1 = on).
+            MdlGlobalConstant.SpillOver = MdlGlobalConstant.SysExBuffer[List_Preset.SelectedIndex, 19];
         }
 
         #endregion
@@ -649,19 +651,160 @@ namespace QuaraRia
             OrderChange(3);
         }
 
+        /// <summary>
+        /// Picture n (column + 12 x row) shows LoopOrderBf1[row, column + 1]. A click selects the
+        /// block there: a loop (0 to 10) in row 0 or 1, or the Left Out (the first 12 of row 0).
+        /// Dry, empty cells and the frame column 12 are not selectable.
+        /// </summary>
         public void ChangeLpImg(int n)
         {
-            throw new NotImplementedException("Issue #3: loop-order editor");
+            int Row = n / 12;
+            int Column = n % 12 + 1;
+            int Number = MdlGlobalConstant.LoopOrderBf1[Row, Column] & 0xF;
+            int LeftOut = 12;
+
+            for (int j = 11; j >= 1; j--)
+            {
+                if (MdlGlobalConstant.LoopOrderBf1[0, j] == 12)
+                    LeftOut = j;
+            }
+            if (Column > 11 | !(Number <= 10 | (Row == 0 & Column == LeftOut)))
+                return;
+            MdlGlobalConstant.SelectBit = 1;
+            MdlGlobalConstant.SelectRow = Row;
+            MdlGlobalConstant.SelectColumn = Column;
+            DisplayLoopOrder();
+            SelectCursor();
         }
 
+        /// <summary>
+        /// Draws the selected block with its selected image; a series block in row 0 is drawn
+        /// spilled over when the preset's SpillOver is on, as DisplayLoopOrder draws it.
+        /// </summary>
         public void SelectCursor()
         {
-            throw new NotImplementedException("Issue #3: loop-order editor");
+            int Code = MdlGlobalConstant.LoopOrderBf1[MdlGlobalConstant.SelectRow, MdlGlobalConstant.SelectColumn];
+            int Picture = MdlGlobalConstant.SelectColumn - 1 + 12 * MdlGlobalConstant.SelectRow;
+
+            LoopOrderConvert(Code);
+            if (MdlGlobalConstant.RtnBf2 > 10)
+                return;
+            if (MdlGlobalConstant.SpillOver == 1 & MdlGlobalConstant.SelectRow == 0 & MdlGlobalConstant.RtnBf1 == 0)
+                MdlGlobalConstant.SelectLp_PicBox[Picture].Image = MdlGlobalConstant.SelectLpSD_Image[MdlGlobalConstant.RtnBf2];
+            else
+            {
+                MdlGlobalConstant.SelectLp_PicBox[Picture].Image = MdlGlobalConstant.SelectLpS_Image[MdlGlobalConstant.RtnBf2];
+            }
         }
 
+        /// <summary>
+        /// 0 and 1 move the selected block one column left or right, 2 switches spill-over, 3 mixes
+        /// (series to split with Dry under it, or back). Nothing happens with no block selected.
+        /// </summary>
         public void OrderChange(int n)
         {
-            throw new NotImplementedException("Issue #3: loop-order editor");
+            if (MdlGlobalConstant.SelectBit == 0)
+                return;
+            int Row = MdlGlobalConstant.SelectRow;
+            int j = MdlGlobalConstant.SelectColumn;
+            int Preset = List_Preset.SelectedIndex;
+
+            BfCheck(j);
+            RowLineCheck(11);
+            if (n == 0 | n == 1)
+            {
+                int Way = n == 0 ? -1 : 1;
+                int t = j + Way;
+                int Slot = (1 + Way) * 2;  // BfCheck's slots of column t: Slot for row 0, Slot + 1 for row 1
+
+                if (t < 1 | t > 11)
+                    return;
+                if (Row == 0)
+                {
+                    if (MdlGlobalConstant.BfType[2] == 0 & MdlGlobalConstant.BfNumber[2] <= 10 & MdlGlobalConstant.BfType[Slot] != 0 & MdlGlobalConstant.BfNumber[Slot + 1] == 11)
+                    {
+                        // Into the empty (Dry) slot under a split: the block joins that parallel
+                        // path and its old column closes.
+                        MdlGlobalConstant.LoopOrderBf1[1, t] = MdlGlobalConstant.LoopOrderBf1[0, j];
+                        // In a full row k is 11, whose next column is the frame.
+                        MdlGlobalConstant.RowLineEnd[1] = Math.Min(MdlGlobalConstant.RowLineEnd[1], 10);
+                        BfFillDec(j);
+                        MdlGlobalConstant.SelectRow = 1;
+                        MdlGlobalConstant.SelectColumn = t < j ? t : t - 1;
+                    }
+                    else
+                    {
+                        for (int i = 0; i <= 1; i++)
+                        {
+                            int Keep = MdlGlobalConstant.LoopOrderBf1[i, t];
+                            MdlGlobalConstant.LoopOrderBf1[i, t] = MdlGlobalConstant.LoopOrderBf1[i, j];
+                            MdlGlobalConstant.LoopOrderBf1[i, j] = Keep;
+                        }
+                        MdlGlobalConstant.SelectColumn = t;
+                    }
+                }
+                else if (Way == 1)
+                {
+                    // Out of the parallel path: a new column after the split, Dry left under it.
+                    if (MdlGlobalConstant.RowLineEnd[1] + 1 > 11)
+                        return;
+                    BfFillInc(t);
+                    MdlGlobalConstant.LoopOrderBf1[0, t] = MdlGlobalConstant.BfNumber[3];
+                    MdlGlobalConstant.LoopOrderBf1[1, t] = 15;
+                    MdlGlobalConstant.LoopOrderBf1[1, j] = 11;
+                    MdlGlobalConstant.SelectRow = 0;
+                    MdlGlobalConstant.SelectColumn = t;
+                }
+                else
+                {
+                    // Along the parallel path: changes places with what is under the split to the left.
+                    if (MdlGlobalConstant.BfType[0] == 0)
+                        return;
+                    int Keep = MdlGlobalConstant.LoopOrderBf1[1, t];
+                    MdlGlobalConstant.LoopOrderBf1[1, t] = MdlGlobalConstant.LoopOrderBf1[1, j];
+                    MdlGlobalConstant.LoopOrderBf1[1, j] = Keep;
+                    MdlGlobalConstant.SelectColumn = t;
+                }
+            }
+            else if (n == 2)
+            {
+                MdlGlobalConstant.SpillOver = 1 - MdlGlobalConstant.SpillOver;
+                MdlGlobalConstant.SysExBuffer[Preset, 19] = (byte)MdlGlobalConstant.SpillOver;
+            }
+            else
+            {
+                if (Row != 0 | MdlGlobalConstant.BfNumber[2] > 10)
+                    return;
+                if (MdlGlobalConstant.BfType[2] != 0 & MdlGlobalConstant.BfNumber[3] <= 10 & MdlGlobalConstant.RowLineEnd[1] + 1 > 11)
+                    return;
+                if (MdlGlobalConstant.BfType[2] == 0)
+                {
+                    MdlGlobalConstant.LoopOrderBf1[0, j] = 16 + MdlGlobalConstant.BfNumber[2];
+                    MdlGlobalConstant.LoopOrderBf1[1, j] = 11;
+                }
+                else
+                {
+                    MdlGlobalConstant.LoopOrderBf1[0, j] = MdlGlobalConstant.BfNumber[2];
+                    MdlGlobalConstant.LoopOrderBf1[1, j] = 15;
+                    if (MdlGlobalConstant.BfNumber[3] <= 10)
+                    {
+                        // A loop under the split goes back to the chain in a new column after it.
+                        BfFillInc(j + 1);
+                        MdlGlobalConstant.LoopOrderBf1[0, j + 1] = MdlGlobalConstant.BfNumber[3];
+                        MdlGlobalConstant.LoopOrderBf1[1, j + 1] = 15;
+                    }
+                }
+            }
+            // The new order goes back into the preset's bytes 8 to 18 and 20 to 30, then is drawn.
+            for (int i = 1; i <= 11; i++)
+            {
+                MdlGlobalConstant.SysExBuffer[Preset, i + 7] = (byte)MdlGlobalConstant.LoopOrderBf1[0, i];
+                MdlGlobalConstant.SysExBuffer[Preset, i + 19] = (byte)MdlGlobalConstant.LoopOrderBf1[1, i];
+            }
+            LoopOrderRead();
+            LoopOrderLineCheck();
+            DisplayLoopOrder();
+            SelectCursor();
         }
 
         /// <summary>

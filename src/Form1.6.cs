@@ -339,11 +339,13 @@ namespace QuaraRia
 
         /// <summary>
         /// The end of the chain is the column before the first Left Out (12) in row 0, columns 1
-        /// to 11, or column 11 when there is none: RowLineEnd = [0, that column]. From it, 11 (top
-        /// right) is the chain's last block: the loop under the end column's split if there is one,
-        /// else the end column's block. 10 (top left) is the block before it: the end column's
-        /// block when top right is under it, else the loop under the column before, or that
-        /// column's block. 9 (top) is the row-0 block of top left's column.
+        /// to 11, or column 11 when there is none. From it, 11 (top right) is the chain's last
+        /// block: the loop under the end column's split if there is one, else the end column's
+        /// block. 10 (top left) is the block before it: the end column's block when top right is
+        /// under it, else the loop under the column before, or that column's block. 9 (top) is the
+        /// row-0 block of top left's column. RowLineEnd = [0, the last column that holds a block,
+        /// left-out blocks after the Left Out included], so that the fill helpers' column k, one
+        /// after it, holds only the empty markers 12 and 15.
         /// </summary>
         public void RowLineCheck(int Position)
         {
@@ -361,7 +363,12 @@ namespace QuaraRia
                 }
             }
             MdlGlobalConstant.RowLineEnd[0] = 0;
-            MdlGlobalConstant.RowLineEnd[1] = End;
+            MdlGlobalConstant.RowLineEnd[1] = 0;
+            for (Column = 1; Column <= 11; Column++)
+            {
+                if ((MdlGlobalConstant.LoopOrderBf1[0, Column] & 0xF) <= 11 | (MdlGlobalConstant.LoopOrderBf1[1, Column] & 0xF) <= 11)
+                    MdlGlobalConstant.RowLineEnd[1] = Column;
+            }
             TopRight[0] = (End >= 1 && (MdlGlobalConstant.LoopOrderBf1[1, End] & 0xF) <= 10) ? 1 : 0;
             TopRight[1] = End;
             if (TopRight[0] == 1)

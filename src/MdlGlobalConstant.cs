@@ -68,6 +68,9 @@ namespace QuaraRia
         public static int[] LpStereo2 = new int[3];
         public static int LineStatus;
         public static int SelectBit;
+        // The selected block: LoopOrderBf1[SelectRow, SelectColumn].
+        public static int SelectRow;
+        public static int SelectColumn;
         public static int SpillOver;
 
         public static PictureBox[] SelectLp_PicBox;
