@@ -277,8 +277,31 @@ private void MOUTComboBox_SelectedIndexChanged(object sender, System.EventArgs e
         MOUTComboBox.Enabled = false;
 }
 
+/// <summary>
+/// Sends bArr as one long (SysEx) message on the open output and waits until the driver is done
+/// with it.
+/// </summary>
 public void SendMidiMessageLong(int hMidi, byte[] bArr)
 {
+    int HeaderSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(mdlMidi.MIDIHDR));
+    int FlagsOffset = (int)System.Runtime.InteropServices.Marshal.OffsetOf(typeof(mdlMidi.MIDIHDR), "dwFlags");
+    mdlMidi.MIDIHDR Header = new mdlMidi.MIDIHDR();
+    Header.lpData = System.Runtime.InteropServices.Marshal.AllocHGlobal(bArr.Length);
+    System.Runtime.InteropServices.Marshal.Copy(bArr, 0, Header.lpData, bArr.Length);
+    Header.dwBufferLength = bArr.Length;
+    Header.dwBytesRecorded = bArr.Length;
+    Header.dwReserved = new System.IntPtr[8];
+    System.IntPtr pHeader = System.Runtime.InteropServices.Marshal.AllocHGlobal(HeaderSize);
+    System.Runtime.InteropServices.Marshal.StructureToPtr(Header, pHeader, false);
+    mdlMidi.midiOutPrepareHeader(hMidi, pHeader, HeaderSize);
+    if (mdlMidi.midiOutLongMsg(hMidi, pHeader, HeaderSize) == 0)
+    {
+        while ((System.Runtime.InteropServices.Marshal.ReadInt32(pHeader, FlagsOffset) & mdlMidi.MHDR_DONE) == 0)
+            System.Threading.Thread.Sleep(1);
+    }
+    mdlMidi.midiOutUnprepareHeader(hMidi, pHeader, HeaderSize);
+    System.Runtime.InteropServices.Marshal.FreeHGlobal(pHeader);
+    System.Runtime.InteropServices.Marshal.FreeHGlobal(Header.lpData);
 }
 
 private void NewToolStripMenuItem_Click(object sender, System.EventArgs e)

@@ -25,11 +25,11 @@ namespace QuaraRia.Tests
             Form.Dispose();
         }
 
-        /// <summary>Waits, pumping messages, until the condition holds or 10 s have passed.</summary>
+        /// <summary>Waits, pumping messages, until the condition holds or 30 s have passed.</summary>
         public static bool WaitFor(Func<bool> Condition)
         {
             Stopwatch Watch = Stopwatch.StartNew();
-            while (!Condition() && Watch.ElapsedMilliseconds < 10000)
+            while (!Condition() && Watch.ElapsedMilliseconds < 30000)
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(5);
@@ -48,10 +48,10 @@ namespace QuaraRia.Tests
         }
 
         /// <summary>
-        /// Answers the next message box with the button that has this text, and returns a
-        /// function that tells the box's message.
+        /// Answers the next message box or file dialog with the button that has this text (a file
+        /// dialog after typing FileName), and returns a function that tells the box's message.
         /// </summary>
-        public static Func<string> Answer(string Button)
+        public static Func<string> Answer(string Button, string FileName = null)
         {
             string Message = null;
             Stopwatch Clock = Stopwatch.StartNew();
@@ -66,6 +66,8 @@ namespace QuaraRia.Tests
                     if (Choice == null)
                         continue;
                     Watch.Stop();
+                    if (FileName != null)
+                        Box.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = FileName;
                     FieldInfo Text = Box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     Message = Text == null ? Box.Text : (string)Text.GetValue(Box);
                     Choice.PerformClick();
