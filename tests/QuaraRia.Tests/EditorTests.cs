@@ -77,19 +77,18 @@ namespace QuaraRia.Tests
                 Form.MidiInCh_CmbBox.SelectedIndex = 16;
                 Form.UtilLpOnMute_CmbBox.SelectedIndex = 9;
 
-                MdlGlobalConstant.OpenFileName = FileName;
-                TestHelper.Call(Form, "SaveToolStripMenuItem_Click", null, null);
+                File.Delete(FileName);
+                TestHelper.Answer("Save", FileName);
+                TestHelper.Call(Form, "SaveAsToolStripMenuItem_Click", null, null);
                 Assert.Equal(70656, new FileInfo(FileName).Length);
 
-                Form.NewTool();
+                TestHelper.Answer("No");
+                TestHelper.Call(Form, "NewToolStripMenuItem_Click", null, null);
                 Assert.EndsWith(":", ((string)Form.List_Preset.Items[7]).TrimEnd());
 
-                Form.MakeInBuffer(FileName);
-                Assert.Equal(0, MdlGlobalConstant.ErrorCheck);
-                Form.CheckInput();
-                Assert.Equal(0, MdlGlobalConstant.ErrorCheck);
-                Form.ArrangeData();
-                Form.InitialDisplay();
+                TestHelper.Answer("Open", FileName);
+                TestHelper.Call(Form, "OpenToolStripMenuItem_Click", null, null);
+                Assert.True(Form.SaveToolStripMenuItem.Enabled);
 
                 Pick(Form, Form.List_Preset, 7, "List_Preset_MouseClick");
                 Assert.Equal("Crunch", Form.TxtPresetTitle.Text);
@@ -194,6 +193,21 @@ namespace QuaraRia.Tests
                 Form.MakeInBuffer(FileName);
                 Form.CheckInput();
                 Assert.Equal(0, MdlGlobalConstant.ErrorCheck);
+
+                // Through File > Open, a bad file is refused and the edit stays.
+                Form.TxtPresetTitle.Text = "Kept";
+                TestHelper.Call(Form, "TxtPresetTitle_KeyUp", null, null);
+                foreach (byte[] Bad in new[] { new byte[100], MdlGlobalConstant.OutBuffer.Select((b, i) => i == 138 * 511 ? (byte)241 : b).ToArray() })
+                {
+                    File.WriteAllBytes(FileName, Bad);
+                    TestHelper.Answer("No");
+                    TestHelper.Answer("Open", FileName);
+                    System.Func<string> Said = TestHelper.Answer("OK");
+                    TestHelper.Call(Form, "OpenToolStripMenuItem_Click", null, null);
+                    Assert.Equal("       Invalid Data !!!", Said());
+                    Assert.Equal(" BK01 PRST1 : Kept", ((string)Form.List_Preset.Items[0]).TrimEnd());
+                    Assert.Equal(0, MdlGlobalConstant.ErrorCheck);
+                }
             }
             finally
             {
@@ -271,6 +285,9 @@ namespace QuaraRia.Tests
                 Assert.Equal(0, Form.Pc1Ch_CmbBox.SelectedIndex);
                 Form.SysExChange();
                 Assert.Equal(0, MdlGlobalConstant.ChangeCheck);
+
+                TestHelper.Call(Form, "ExitToolStripMenuItem_Click", null, null);
+                Assert.True(Form.IsDisposed);
             }
             finally
             {
