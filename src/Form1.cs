@@ -315,8 +315,8 @@ private void NewToolStripMenuItem_Click(object sender, System.EventArgs e)
     }
     else
     {
-        // FileReq codes: 0 means no prompt was needed, 1 is Yes, 2 is No and 3 is Cancel. Only 3
-        // returns without clearing the data.
+        // FileReq codes: 0 means no prompt was needed, 1 is Yes, 2 is No and 3 is Cancel. Only 3,
+        // or 1 with the save cancelled, returns without clearing the data.
         switch (Interaction.MsgBox("                       Do you want to save?", MsgBoxStyle.YesNoCancel, "WARNING"))
         {
             case MsgBoxResult.Yes:
@@ -343,9 +343,9 @@ private void NewToolStripMenuItem_Click(object sender, System.EventArgs e)
         NewTool();
     else if (FileReq == 1)
     {
-        // After Yes the save runs first and new data follows, with no check on how the save ended.
-        SaveAsTool();
-        NewTool();
+        // After Yes the save runs first, and new data follows only once the file is written.
+        if (SaveAsTool())
+            NewTool();
     }
     else
     {

@@ -91,16 +91,16 @@ namespace QuaraRia
                         }
                 }
             }
-            // SaveBut 0 is no prompt, 1 is Yes, 2 is No and 3 is Cancel. Only Cancel leaves the
-            // form open.
+            // SaveBut 0 is no prompt, 1 is Yes, 2 is No and 3 is Cancel. Cancel, or Yes with the
+            // save dialog cancelled, leaves the form open.
             if (SaveBut == 0 | SaveBut == 2)
             {
                 ExitTool();
             }
             else if (SaveBut == 1)
             {
-                SaveAsTool();
-                ExitTool();
+                if (SaveAsTool())
+                    ExitTool();
             }
             else
             {
@@ -118,7 +118,8 @@ namespace QuaraRia
             SaveAsTool();
         }
 
-        public void SaveAsTool()
+        /// <summary>Tells whether the file was written, so that a cancelled save keeps the edit.</summary>
+        public bool SaveAsTool()
         {
             MakeOutputFile();
 
@@ -139,8 +140,10 @@ namespace QuaraRia
                     MdlGlobalConstant.OpenFileName = SaveAsDlg.FileName;
                     myStream.Close();
                     global::System.IO.File.WriteAllBytes(MdlGlobalConstant.OpenFileName, MdlGlobalConstant.OutBuffer);
+                    return true;
                 }
             }
+            return false;
         }
 
         public void MakeOutputFile()
@@ -291,8 +294,8 @@ namespace QuaraRia
             }
             else if (SaveBut == 1)
             {
-                SaveAsTool();
-                OpenTool();
+                if (SaveAsTool())
+                    OpenTool();
             }
             else
             {

@@ -280,6 +280,16 @@ namespace QuaraRia.Tests
                 Assert.Contains("Do you want to save?", Prompt());
                 Assert.Equal(6, Form.Pc1Ch_CmbBox.SelectedIndex);
 
+                // Yes, then Cancel in the save dialog, keeps the edit and the form.
+                foreach (string Menu in new[] { "NewToolStripMenuItem_Click", "ExitToolStripMenuItem_Click" })
+                {
+                    TestHelper.Answer("Yes");
+                    TestHelper.Answer("Cancel", "kept.syx");
+                    TestHelper.Call(Form, Menu, null, null);
+                    Assert.False(Form.IsDisposed);
+                    Assert.Equal(6, Form.Pc1Ch_CmbBox.SelectedIndex);
+                }
+
                 Prompt = TestHelper.Answer("No");
                 TestHelper.Call(Form, "NewToolStripMenuItem_Click", null, null);
                 Assert.Equal(0, Form.Pc1Ch_CmbBox.SelectedIndex);

@@ -48,8 +48,9 @@ namespace QuaraRia.Tests
         }
 
         /// <summary>
-        /// Answers the next message box or file dialog with the button that has this text (a file
-        /// dialog after typing FileName), and returns a function that tells the box's message.
+        /// Answers the next message box or file dialog with the button that has this text (with a
+        /// FileName, only a file dialog, after typing it), and returns a function that tells the
+        /// box's message.
         /// </summary>
         public static Func<string> Answer(string Button, string FileName = null)
         {
@@ -63,11 +64,12 @@ namespace QuaraRia.Tests
                 foreach (Form Box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
                 {
                     Button Choice = Box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == Button);
-                    if (Choice == null)
+                    ComboBox Name = Box.Controls.OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                    if (Choice == null || (FileName != null && Name == null))
                         continue;
                     Watch.Stop();
                     if (FileName != null)
-                        Box.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = FileName;
+                        Name.Text = FileName;
                     FieldInfo Text = Box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     Message = Text == null ? Box.Text : (string)Text.GetValue(Box);
                     Choice.PerformClick();
