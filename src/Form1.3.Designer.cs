@@ -900,11 +900,7 @@ namespace QuaraRia
                         if (MdlGlobalConstant.PresetInSong[i] == MdlGlobalConstant.PresetCopy)
                         {
 
-                            if (!(MdlGlobalConstant.PresetCopy >= 9))
-                            {
-
-                                List_PresetInSong.Items[i] = " PRST" + Conversions.ToString(checked(i + 1)) + " : " + TxtPresetTitle.Text;
-                            }
+                            List_PresetInSong.Items[i] = " PRST" + Conversions.ToString(checked(i + 1)) + " : " + TxtPresetTitle.Text;
                         }
 
                     }
@@ -984,7 +980,7 @@ namespace QuaraRia
                 {
                     if (MdlGlobalConstant.SongInSet[k] == MdlGlobalConstant.SongCopy)
                     {
-                        if (MdlGlobalConstant.SongCopy < 9)
+                        if (k < 9)
                         {
                             List_SongInSet.Items[k] = " SONG 0" + Conversions.ToString(checked(k + 1)) + " : " + TxtSongTitle.Text;
                         }

@@ -46,8 +46,7 @@ namespace QuaraRia
             do
             {
                 if (MdlGlobalConstant.PresetInSong[i] == List_Preset.SelectedIndex)
-                    if (List_Preset.SelectedIndex < 9)
-                        List_PresetInSong.Items[i] = " PRST" + Conversions.ToString(i + 1) + " : " + TxtPresetTitle.Text;
+                    List_PresetInSong.Items[i] = " PRST" + Conversions.ToString(i + 1) + " : " + TxtPresetTitle.Text;
                 i = i + 1;
                 LoopCount = 5;
             }
