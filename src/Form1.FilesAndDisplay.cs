@@ -840,19 +840,19 @@ namespace QuaraRia
                 // MSB 5 becomes channel 3 and MSB 133. The "< 128" test keeps a value from being
                 // raised twice.
                 BitTest(MdlGlobalConstant.PresetPc[i, 0], 4);
-                if (MdlGlobalConstant.BitTestRetuen == 1 & MdlGlobalConstant.PresetPc[i, 1] < 128)
+                if (MdlGlobalConstant.BitTestReturn == 1 & MdlGlobalConstant.PresetPc[i, 1] < 128)
                 {
                     MdlGlobalConstant.PresetPc[i, 0] = MdlGlobalConstant.PresetPc[i, 0] - 16;
                     MdlGlobalConstant.PresetPc[i, 1] = MdlGlobalConstant.PresetPc[i, 1] + 128;
                 }
                 BitTest(MdlGlobalConstant.PresetPc[i, 0], 5);
-                if (MdlGlobalConstant.BitTestRetuen == 1 & MdlGlobalConstant.PresetPc[i, 2] < 128)
+                if (MdlGlobalConstant.BitTestReturn == 1 & MdlGlobalConstant.PresetPc[i, 2] < 128)
                 {
                     MdlGlobalConstant.PresetPc[i, 0] = MdlGlobalConstant.PresetPc[i, 0] - 32;
                     MdlGlobalConstant.PresetPc[i, 2] = MdlGlobalConstant.PresetPc[i, 2] + 128;
                 }
                 BitTest(MdlGlobalConstant.PresetPc[i, 0], 6);
-                if (MdlGlobalConstant.BitTestRetuen == 1 & MdlGlobalConstant.PresetPc[i, 3] < 128)
+                if (MdlGlobalConstant.BitTestReturn == 1 & MdlGlobalConstant.PresetPc[i, 3] < 128)
                 {
                     MdlGlobalConstant.PresetPc[i, 0] = MdlGlobalConstant.PresetPc[i, 0] - 64;
                     MdlGlobalConstant.PresetPc[i, 3] = MdlGlobalConstant.PresetPc[i, 3] + 128;
@@ -896,7 +896,7 @@ namespace QuaraRia
                 // Only the controller number has a borrowed eighth bit, stored in bit 4 of the
                 // channel byte. The value field is used as stored.
                 BitTest(MdlGlobalConstant.PresetCc[i, 0], 4);
-                if (MdlGlobalConstant.BitTestRetuen == 1 & MdlGlobalConstant.PresetCc[i, 1] < 128)
+                if (MdlGlobalConstant.BitTestReturn == 1 & MdlGlobalConstant.PresetCc[i, 1] < 128)
                 {
                     MdlGlobalConstant.PresetCc[i, 0] = MdlGlobalConstant.PresetCc[i, 0] - 16;
                     MdlGlobalConstant.PresetCc[i, 1] = MdlGlobalConstant.PresetCc[i, 1] + 128;

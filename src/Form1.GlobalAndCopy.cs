@@ -567,45 +567,45 @@ namespace QuaraRia
             GlobalCcChanged(27, 3);
         }
 
-        public void GlobalCcChanged(int ire0, int ire1)
+        public void GlobalCcChanged(int Slot, int Field)
         {
             int i;
             int j;
             int l;
             int k;
-            if (ire1 == 0)
+            if (Field == 0)
             {
-                i = MdlGlobalConstant.SelectGCcCh_CmbBox[ire0].SelectedIndex;
-                j = MdlGlobalConstant.GlobalCc[ire0, 1];
-                l = MdlGlobalConstant.GlobalCc[ire0, 2];
-                k = MdlGlobalConstant.GlobalCc[ire0, 3];
+                i = MdlGlobalConstant.SelectGCcCh_CmbBox[Slot].SelectedIndex;
+                j = MdlGlobalConstant.GlobalCc[Slot, 1];
+                l = MdlGlobalConstant.GlobalCc[Slot, 2];
+                k = MdlGlobalConstant.GlobalCc[Slot, 3];
             }
-            else if (ire1 == 1)
+            else if (Field == 1)
             {
-                i = MdlGlobalConstant.GlobalCc[ire0, 0];
-                j = MdlGlobalConstant.SelectGCcNum_CmbBox[ire0].SelectedIndex;
-                l = MdlGlobalConstant.GlobalCc[ire0, 2];
-                k = MdlGlobalConstant.GlobalCc[ire0, 3];
+                i = MdlGlobalConstant.GlobalCc[Slot, 0];
+                j = MdlGlobalConstant.SelectGCcNum_CmbBox[Slot].SelectedIndex;
+                l = MdlGlobalConstant.GlobalCc[Slot, 2];
+                k = MdlGlobalConstant.GlobalCc[Slot, 3];
             }
-            else if (ire1 == 2)
+            else if (Field == 2)
             {
-                i = MdlGlobalConstant.GlobalCc[ire0, 0];
-                j = MdlGlobalConstant.GlobalCc[ire0, 1];
-                l = MdlGlobalConstant.SelectGCcVOn_CmbBox[ire0].SelectedIndex;
-                k = MdlGlobalConstant.GlobalCc[ire0, 3];
+                i = MdlGlobalConstant.GlobalCc[Slot, 0];
+                j = MdlGlobalConstant.GlobalCc[Slot, 1];
+                l = MdlGlobalConstant.SelectGCcVOn_CmbBox[Slot].SelectedIndex;
+                k = MdlGlobalConstant.GlobalCc[Slot, 3];
             }
             else
             {
-                i = MdlGlobalConstant.GlobalCc[ire0, 0];
-                j = MdlGlobalConstant.GlobalCc[ire0, 1];
-                l = MdlGlobalConstant.GlobalCc[ire0, 2];
-                k = MdlGlobalConstant.SelectGCcVOff_CmbBox[ire0].SelectedIndex;
+                i = MdlGlobalConstant.GlobalCc[Slot, 0];
+                j = MdlGlobalConstant.GlobalCc[Slot, 1];
+                l = MdlGlobalConstant.GlobalCc[Slot, 2];
+                k = MdlGlobalConstant.SelectGCcVOff_CmbBox[Slot].SelectedIndex;
             }
 
-            MdlGlobalConstant.GlobalCc[ire0, 0] = i;
-            MdlGlobalConstant.GlobalCc[ire0, 1] = j;
-            MdlGlobalConstant.GlobalCc[ire0, 2] = l;
-            MdlGlobalConstant.GlobalCc[ire0, 3] = k;
+            MdlGlobalConstant.GlobalCc[Slot, 0] = i;
+            MdlGlobalConstant.GlobalCc[Slot, 1] = j;
+            MdlGlobalConstant.GlobalCc[Slot, 2] = l;
+            MdlGlobalConstant.GlobalCc[Slot, 3] = k;
 
             int m = i;
             int n = j;
@@ -632,22 +632,22 @@ namespace QuaraRia
 
             checked
             {
-                MdlGlobalConstant.SysExBuffer[510, ire0 * 4] = (byte)m;
+                MdlGlobalConstant.SysExBuffer[510, Slot * 4] = (byte)m;
             }
 
             checked
             {
-                MdlGlobalConstant.SysExBuffer[510, ire0 * 4 + 1] = (byte)n;
+                MdlGlobalConstant.SysExBuffer[510, Slot * 4 + 1] = (byte)n;
             }
 
             checked
             {
-                MdlGlobalConstant.SysExBuffer[510, ire0 * 4 + 2] = (byte)o;
+                MdlGlobalConstant.SysExBuffer[510, Slot * 4 + 2] = (byte)o;
             }
 
             checked
             {
-                MdlGlobalConstant.SysExBuffer[510, ire0 * 4 + 3] = (byte)p;
+                MdlGlobalConstant.SysExBuffer[510, Slot * 4 + 3] = (byte)p;
             }
         }
 
@@ -735,7 +735,7 @@ namespace QuaraRia
             UtilityChanged(13);
         }
 
-        private void UtilLp9SendSprit_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
+        private void UtilLp9SendSplit_CmbBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             UtilityChanged(14);
         }
@@ -760,14 +760,14 @@ namespace QuaraRia
             UtilityChanged(18);
         }
 
-        public void UtilityChanged(int ire0)
+        public void UtilityChanged(int Item)
         {
             int[] array = new int[20];
             int[] array2 = new int[20];
 
             for (int j = 0; j <= 18; j++)
             {
-                if (j == ire0)
+                if (j == Item)
                     array[j] = MdlGlobalConstant.SelectUtilMenu_CmbBox[j].SelectedIndex;
                 else
                 {
@@ -791,7 +791,7 @@ namespace QuaraRia
                 MdlGlobalConstant.LpStereo1[checked(j - 12)] = array2[j];
             }
 
-            if (ire0 == 12 | ire0 == 13)
+            if (Item == 12 | Item == 13)
             {
                 LoopOrderLineCheck();
                 DisplayLoopOrder();

@@ -352,7 +352,7 @@ namespace QuaraRia
         internal virtual ComboBox UtilFs4_CmbBox { get; set; }
         internal virtual ComboBox UtilLp8Return_CmbBox { get; set; }
         internal virtual ComboBox UtilLp9Return_CmbBox { get; set; }
-        internal virtual ComboBox UtilLp9SendSprit_CmbBox { get; set; }
+        internal virtual ComboBox UtilLp9SendSplit_CmbBox { get; set; }
         internal virtual ComboBox UtilHoldIa2Mute_CmbBox { get; set; }
         internal virtual ComboBox UtilGlobalPreset_CmbBox { get; set; }
         internal virtual ComboBox UtilLpOnMute_CmbBox { get; set; }
@@ -885,7 +885,7 @@ namespace QuaraRia
             AddCaption(TabPage3, "LOOP9 RETURN", 670, 363, 126);
             UtilLp9Return_CmbBox = AddCombo(TabPage3, 800, 360, 130);
             AddCaption(TabPage3, "LOOP9 SEND SPLIT", 670, 389, 126);
-            UtilLp9SendSprit_CmbBox = AddCombo(TabPage3, 800, 386, 130);
+            UtilLp9SendSplit_CmbBox = AddCombo(TabPage3, 800, 386, 130);
             AddCaption(TabPage3, "HOLD IA2 / MUTE", 670, 415, 126);
             UtilHoldIa2Mute_CmbBox = AddCombo(TabPage3, 800, 412, 130);
             AddCaption(TabPage3, "GLOBAL PRESET", 670, 441, 126);
@@ -939,7 +939,7 @@ namespace QuaraRia
             UtilFs4_CmbBox.SelectedIndexChanged += UtilFs4_CmbBox_SelectedIndexChanged;
             UtilLp8Return_CmbBox.SelectedIndexChanged += UtilLp8Return_CmbBox_SelectedIndexChanged;
             UtilLp9Return_CmbBox.SelectedIndexChanged += UtilLp9Return_CmbBox_SelectedIndexChanged;
-            UtilLp9SendSprit_CmbBox.SelectedIndexChanged += UtilLp9SendSprit_CmbBox_SelectedIndexChanged;
+            UtilLp9SendSplit_CmbBox.SelectedIndexChanged += UtilLp9SendSplit_CmbBox_SelectedIndexChanged;
             UtilHoldIa2Mute_CmbBox.SelectedIndexChanged += UtilHoldIa2Mute_CmbBox_SelectedIndexChanged;
             UtilGlobalPreset_CmbBox.SelectedIndexChanged += UtilGlobalPreset_CmbBox_SelectedIndexChanged;
             UtilLpOnMute_CmbBox.SelectedIndexChanged += UtilLpOnMute_CmbBox_SelectedIndexChanged;
@@ -1120,25 +1120,25 @@ namespace QuaraRia
             L5ChkBox.Click += L1ChkBox_Click;
             L6ChkBox.Click += L1ChkBox_Click;
             L7ChkBox.Click += L1ChkBox_Click;
-            L8ChkBox.Click += L8CkBox_Click;
-            L9ChkBox.Click += L8CkBox_Click;
-            VLChkBox.Click += L8CkBox_Click;
-            F1ChkBox.Click += L8CkBox_Click;
-            F2ChkBox.Click += L8CkBox_Click;
-            F3ChkBox.Click += L8CkBox_Click;
-            F4ChkBox.Click += L8CkBox_Click;
-            OLChkBox.Click += OLCkBox_Click;
-            ORChkBox.Click += OLCkBox_Click;
-            B1ChkBox.Click += OLCkBox_Click;
-            B2ChkBox.Click += OLCkBox_Click;
-            B3ChkBox.Click += OLCkBox_Click;
-            C1ChkBox.Click += C1CkBox_Click;
-            C2ChkBox.Click += C1CkBox_Click;
-            C3ChkBox.Click += C1CkBox_Click;
-            C4ChkBox.Click += C1CkBox_Click;
-            C5ChkBox.Click += C1CkBox_Click;
-            C6ChkBox.Click += C1CkBox_Click;
-            C7ChkBox.Click += C1CkBox_Click;
+            L8ChkBox.Click += L8ChkBox_Click;
+            L9ChkBox.Click += L8ChkBox_Click;
+            VLChkBox.Click += L8ChkBox_Click;
+            F1ChkBox.Click += L8ChkBox_Click;
+            F2ChkBox.Click += L8ChkBox_Click;
+            F3ChkBox.Click += L8ChkBox_Click;
+            F4ChkBox.Click += L8ChkBox_Click;
+            OLChkBox.Click += OLChkBox_Click;
+            ORChkBox.Click += OLChkBox_Click;
+            B1ChkBox.Click += OLChkBox_Click;
+            B2ChkBox.Click += OLChkBox_Click;
+            B3ChkBox.Click += OLChkBox_Click;
+            C1ChkBox.Click += C1ChkBox_Click;
+            C2ChkBox.Click += C1ChkBox_Click;
+            C3ChkBox.Click += C1ChkBox_Click;
+            C4ChkBox.Click += C1ChkBox_Click;
+            C5ChkBox.Click += C1ChkBox_Click;
+            C6ChkBox.Click += C1ChkBox_Click;
+            C7ChkBox.Click += C1ChkBox_Click;
             Order0000_PB.Click += Order0000_PB_Click;
             Order0100_PB.Click += Order0100_PB_Click;
             Order1100_PB.Click += Order1100_PB_Click;

@@ -117,10 +117,10 @@ namespace QuaraRia
         public void BitTest(int Value, int BitNumber)
         {
             if ((Value >> BitNumber & 1) == 1)
-                MdlGlobalConstant.BitTestRetuen = 1;
+                MdlGlobalConstant.BitTestReturn = 1;
             else
             {
-                MdlGlobalConstant.BitTestRetuen = 0;
+                MdlGlobalConstant.BitTestReturn = 0;
             }
         }
 
@@ -164,7 +164,7 @@ namespace QuaraRia
                 for (j = 1; j <= 3; j++)
                 {
                     BitTest(MdlGlobalConstant.GlobalCc[i, 0], j + 3);
-                    if (MdlGlobalConstant.BitTestRetuen == 1 & MdlGlobalConstant.GlobalCc[i, j] < 128)
+                    if (MdlGlobalConstant.BitTestReturn == 1 & MdlGlobalConstant.GlobalCc[i, j] < 128)
                     {
                         MdlGlobalConstant.GlobalCc[i, 0] = MdlGlobalConstant.GlobalCc[i, 0] - (8 << j);
                         MdlGlobalConstant.GlobalCc[i, j] = MdlGlobalConstant.GlobalCc[i, j] + 128;
@@ -212,13 +212,13 @@ namespace QuaraRia
             for (i = 0; i <= 5; i++)
                 MdlGlobalConstant.PresetXpdl[i] = MdlGlobalConstant.SysExBuffer[k, 32 + i];
             BitTest(MdlGlobalConstant.PresetXpdl[1], 4);
-            if (MdlGlobalConstant.BitTestRetuen == 1 & MdlGlobalConstant.PresetXpdl[2] < 128)
+            if (MdlGlobalConstant.BitTestReturn == 1 & MdlGlobalConstant.PresetXpdl[2] < 128)
             {
                 MdlGlobalConstant.PresetXpdl[1] = MdlGlobalConstant.PresetXpdl[1] - 16;
                 MdlGlobalConstant.PresetXpdl[2] = MdlGlobalConstant.PresetXpdl[2] + 128;
             }
             BitTest(MdlGlobalConstant.PresetXpdl[1], 5);
-            if (MdlGlobalConstant.BitTestRetuen == 1 & MdlGlobalConstant.PresetXpdl[5] < 128)
+            if (MdlGlobalConstant.BitTestReturn == 1 & MdlGlobalConstant.PresetXpdl[5] < 128)
             {
                 MdlGlobalConstant.PresetXpdl[1] = MdlGlobalConstant.PresetXpdl[1] - 32;
                 MdlGlobalConstant.PresetXpdl[5] = MdlGlobalConstant.PresetXpdl[5] + 128;
@@ -238,19 +238,19 @@ namespace QuaraRia
         }
 
         /// <summary>
-        /// Writes slot ire0's program change back, field ire1 (channel, MSB, LSB, number) from its
+        /// Writes slot Slot's program change back, field Field (channel, MSB, LSB, number) from its
         /// box: the inverse of Display_PresetPc.
         /// </summary>
-        public void PresetPcChanged(int ire0, int ire1)
+        public void PresetPcChanged(int Slot, int Field)
         {
             int k = List_Preset.SelectedIndex;
             int[] p = new int[4];
             int i;
             System.Windows.Forms.ComboBox[][] Boxes = new[] { MdlGlobalConstant.SelectPcCh_CmbBox, MdlGlobalConstant.SelectPcMsb_CmbBox, MdlGlobalConstant.SelectPcLsb_CmbBox, MdlGlobalConstant.SelectPcNum_CmbBox };
 
-            MdlGlobalConstant.PresetPc[ire0, ire1] = Boxes[ire1][ire0].SelectedIndex;
+            MdlGlobalConstant.PresetPc[Slot, Field] = Boxes[Field][Slot].SelectedIndex;
             for (i = 0; i <= 3; i++)
-                p[i] = MdlGlobalConstant.PresetPc[ire0, i];
+                p[i] = MdlGlobalConstant.PresetPc[Slot, i];
             for (i = 1; i <= 3; i++)
             {
                 if (p[i] >= 128)
@@ -260,41 +260,41 @@ namespace QuaraRia
                 }
             }
             for (i = 0; i <= 3; i++)
-                MdlGlobalConstant.SysExBuffer[k, 48 + i * 8 + ire0] = checked((byte)p[i]);
+                MdlGlobalConstant.SysExBuffer[k, 48 + i * 8 + Slot] = checked((byte)p[i]);
         }
 
         /// <summary>
         /// The inverse of Display_PresetCc: bit 4 of the channel byte carries the number's 8th bit.
         /// </summary>
-        public void PresetCcChanged(int ire0, int ire1)
+        public void PresetCcChanged(int Slot, int Field)
         {
             int k = List_Preset.SelectedIndex;
             int[] p = new int[3];
             int i;
             System.Windows.Forms.ComboBox[][] Boxes = new[] { MdlGlobalConstant.SelectCcCh_CmbBox, MdlGlobalConstant.SelectCcNum_CmbBox, MdlGlobalConstant.SelectCcVal_CmbBox };
 
-            MdlGlobalConstant.PresetCc[ire0, ire1] = Boxes[ire1][ire0].SelectedIndex;
+            MdlGlobalConstant.PresetCc[Slot, Field] = Boxes[Field][Slot].SelectedIndex;
             for (i = 0; i <= 2; i++)
-                p[i] = MdlGlobalConstant.PresetCc[ire0, i];
+                p[i] = MdlGlobalConstant.PresetCc[Slot, i];
             if (p[1] >= 128)
             {
                 p[0] = p[0] + 16;
                 p[1] = p[1] - 128;
             }
             for (i = 0; i <= 2; i++)
-                MdlGlobalConstant.SysExBuffer[k, 80 + i * 8 + ire0] = checked((byte)p[i]);
+                MdlGlobalConstant.SysExBuffer[k, 80 + i * 8 + Slot] = checked((byte)p[i]);
         }
 
         /// <summary>
         /// The inverse of Display_PresetXpdl.
         /// </summary>
-        public void PresetXpdlChanged(int ire0)
+        public void PresetXpdlChanged(int Field)
         {
             int k = List_Preset.SelectedIndex;
             int[] p = new int[6];
             int i;
 
-            MdlGlobalConstant.PresetXpdl[ire0] = MdlGlobalConstant.SelectXpdlP_CmbBox[ire0].SelectedIndex;
+            MdlGlobalConstant.PresetXpdl[Field] = MdlGlobalConstant.SelectXpdlP_CmbBox[Field].SelectedIndex;
             for (i = 0; i <= 5; i++)
                 p[i] = MdlGlobalConstant.PresetXpdl[i];
             if (p[2] >= 128)
@@ -314,12 +314,12 @@ namespace QuaraRia
         /// <summary>
         /// The inverse of Display_PresetBpm.
         /// </summary>
-        public void PresetBpmChanged(int ire0)
+        public void PresetBpmChanged(int Field)
         {
             int k = List_Preset.SelectedIndex;
             int Bpm;
 
-            MdlGlobalConstant.PresetBpm[ire0] = MdlGlobalConstant.SelectBpmP_CmbBox[ire0].SelectedIndex;
+            MdlGlobalConstant.PresetBpm[Field] = MdlGlobalConstant.SelectBpmP_CmbBox[Field].SelectedIndex;
             Bpm = MdlGlobalConstant.PresetBpm[1] + 40;
             MdlGlobalConstant.SysExBuffer[k, 38] = checked((byte)MdlGlobalConstant.PresetBpm[0]);
             MdlGlobalConstant.SysExBuffer[k, 39] = checked((byte)(Bpm / 128));

@@ -296,15 +296,15 @@ namespace QuaraRia
                 for (int i = 1; i <= 12; i++)
                 {
                     int bf = MdlGlobalConstant.LoopOrderBf1[0, i];
-                    int stero1 = MdlGlobalConstant.LoopOrderBf1[1, i];
-                    int stero2 = stero1 & 0xF;
+                    int stereo1 = MdlGlobalConstant.LoopOrderBf1[1, i];
+                    int stereo2 = stereo1 & 0xF;
                     if (bf == 12) { break; }
-                    if (bf == 23 | bf == 103 | stero2 == 7)
+                    if (bf == 23 | bf == 103 | stereo2 == 7)
                     {
                         MdlGlobalConstant.LpStereo2[0] = 0;
                         MdlGlobalConstant.LpStereo2[2] = 0;
                     }
-                    if (bf == 24 | bf == 104 | stero2 == 8)
+                    if (bf == 24 | bf == 104 | stereo2 == 8)
                     {
                         MdlGlobalConstant.LpStereo2[1] = 0;
                         MdlGlobalConstant.LpStereo2[2] = 0;

@@ -222,9 +222,9 @@ namespace QuaraRia
 
         private void List_Set_MouseClick(object sender, global::System.Windows.Forms.MouseEventArgs e)
         {
-            int kaz;
-            kaz = List_Set.SelectedIndex;
-            MdlGlobalConstant.SetNumber = kaz;
+            int SetNumberChk;
+            SetNumberChk = List_Set.SelectedIndex;
+            MdlGlobalConstant.SetNumber = SetNumberChk;
             List_SongInSet.Items.Clear();
             Display_SongInSet();
         }
@@ -281,14 +281,14 @@ namespace QuaraRia
         private void Button1_Click(object eventSender, global::System.EventArgs eventArgs)
         {
             {
-                int Filekazu;
+                int RecordNumber;
                 int BufferWritePoint;
                 int i;
                 string HexText;
                 string Tmp;
                 int LoopCount;
 
-                Filekazu = Conversions.ToInteger(TextBox1.Text);
+                RecordNumber = Conversions.ToInteger(TextBox1.Text);
                 HexText = "";
                 Tmp = "";
                 BufferWritePoint = 0;
@@ -297,28 +297,28 @@ namespace QuaraRia
                     i = 0;
                     do
                     {
-                        int dummy;
+                        int Offset;
 
-                        dummy = BufferWritePoint * 16 + i;
-                        if (dummy < 10)
+                        Offset = BufferWritePoint * 16 + i;
+                        if (Offset < 10)
                         {
-                            if (Strings.Len(Conversion.Hex(MdlGlobalConstant.SysExBuffer[Filekazu, dummy])) == 1)
-                                HexText = HexText + "00" + Conversions.ToString(dummy) + ":0" + Conversion.Hex(MdlGlobalConstant.SysExBuffer[Filekazu, dummy]) + "   ";
+                            if (Strings.Len(Conversion.Hex(MdlGlobalConstant.SysExBuffer[RecordNumber, Offset])) == 1)
+                                HexText = HexText + "00" + Conversions.ToString(Offset) + ":0" + Conversion.Hex(MdlGlobalConstant.SysExBuffer[RecordNumber, Offset]) + "   ";
                             else
-                                HexText = HexText + "00" + Conversions.ToString(dummy) + ":" + Conversion.Hex(MdlGlobalConstant.SysExBuffer[Filekazu, dummy]) + "   ";
+                                HexText = HexText + "00" + Conversions.ToString(Offset) + ":" + Conversion.Hex(MdlGlobalConstant.SysExBuffer[RecordNumber, Offset]) + "   ";
                         }
-                        else if (dummy >= 10 & dummy <= 99)
+                        else if (Offset >= 10 & Offset <= 99)
                         {
-                            if (Strings.Len(Conversion.Hex(MdlGlobalConstant.SysExBuffer[Filekazu, dummy])) == 1)
-                                HexText = HexText + "0" + Conversions.ToString(dummy) + ":0" + Conversion.Hex(MdlGlobalConstant.SysExBuffer[Filekazu, dummy]) + "   ";
+                            if (Strings.Len(Conversion.Hex(MdlGlobalConstant.SysExBuffer[RecordNumber, Offset])) == 1)
+                                HexText = HexText + "0" + Conversions.ToString(Offset) + ":0" + Conversion.Hex(MdlGlobalConstant.SysExBuffer[RecordNumber, Offset]) + "   ";
                             else
-                                HexText = HexText + "0" + Conversions.ToString(dummy) + ":" + Conversion.Hex(MdlGlobalConstant.SysExBuffer[Filekazu, dummy]) + "   ";
+                                HexText = HexText + "0" + Conversions.ToString(Offset) + ":" + Conversion.Hex(MdlGlobalConstant.SysExBuffer[RecordNumber, Offset]) + "   ";
                         }
-                        else if (Strings.Len(Conversion.Hex(MdlGlobalConstant.SysExBuffer[Filekazu, dummy])) == 1)
-                            HexText = HexText + Conversions.ToString(dummy) + ":0" + Conversion.Hex(MdlGlobalConstant.SysExBuffer[Filekazu, dummy]) + "   ";
+                        else if (Strings.Len(Conversion.Hex(MdlGlobalConstant.SysExBuffer[RecordNumber, Offset])) == 1)
+                            HexText = HexText + Conversions.ToString(Offset) + ":0" + Conversion.Hex(MdlGlobalConstant.SysExBuffer[RecordNumber, Offset]) + "   ";
                         else
                         {
-                            HexText = HexText + Conversions.ToString(dummy) + ":" + Conversion.Hex(MdlGlobalConstant.SysExBuffer[Filekazu, dummy]) + "   ";
+                            HexText = HexText + Conversions.ToString(Offset) + ":" + Conversion.Hex(MdlGlobalConstant.SysExBuffer[RecordNumber, Offset]) + "   ";
                         }
                         i = i + 1;
                         LoopCount = 15;
@@ -332,11 +332,11 @@ namespace QuaraRia
                 i = 0;
                 do
                 {
-                    if (Strings.Len(Conversion.Hex(MdlGlobalConstant.FirmwareBuffer[Filekazu, i])) == 1)
-                        Tmp = Tmp + "0" + Conversion.Hex(MdlGlobalConstant.FirmwareBuffer[Filekazu, i]) + "  ";
+                    if (Strings.Len(Conversion.Hex(MdlGlobalConstant.FirmwareBuffer[RecordNumber, i])) == 1)
+                        Tmp = Tmp + "0" + Conversion.Hex(MdlGlobalConstant.FirmwareBuffer[RecordNumber, i]) + "  ";
                     else
                     {
-                        Tmp = Tmp + Conversion.Hex(MdlGlobalConstant.FirmwareBuffer[Filekazu, i]) + " ";
+                        Tmp = Tmp + Conversion.Hex(MdlGlobalConstant.FirmwareBuffer[RecordNumber, i]) + " ";
                     }
                     i = i + 1;
                     LoopCount = 49;
@@ -371,7 +371,7 @@ namespace QuaraRia
             }
         }
 
-        private void L8CkBox_Click(object eventSender, global::System.EventArgs eventArgs)
+        private void L8ChkBox_Click(object eventSender, global::System.EventArgs eventArgs)
         {
             {
                 int[] SelectIa_ChkArray = new int[8];
@@ -395,7 +395,7 @@ namespace QuaraRia
             }
         }
 
-        private void OLCkBox_Click(object eventSender, global::System.EventArgs eventArgs)
+        private void OLChkBox_Click(object eventSender, global::System.EventArgs eventArgs)
         {
             {
                 int[] SelectIa_ChkArray = new int[8];
@@ -419,7 +419,7 @@ namespace QuaraRia
             }
         }
 
-        private void C1CkBox_Click(object eventSender, global::System.EventArgs eventArgs)
+        private void C1ChkBox_Click(object eventSender, global::System.EventArgs eventArgs)
         {
             {
                 int[] SelectIa_ChkArray = new int[8];
@@ -657,8 +657,8 @@ namespace QuaraRia
             UtilLp9Return_CmbBox.Items.Add("MONO");
             UtilLp9Return_CmbBox.Items.Add("STEREO");
 
-            UtilLp9SendSprit_CmbBox.Items.Add("OFF");
-            UtilLp9SendSprit_CmbBox.Items.Add("ON");
+            UtilLp9SendSplit_CmbBox.Items.Add("OFF");
+            UtilLp9SendSplit_CmbBox.Items.Add("ON");
 
             UtilHoldIa2Mute_CmbBox.Items.Add("MUTE");
             UtilHoldIa2Mute_CmbBox.Items.Add("IA2");

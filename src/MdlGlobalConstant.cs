@@ -32,7 +32,7 @@ namespace QuaraRia
         public static int ChangeCheck;
         // 0: the data is new or came from a file; 1: it came from the unit.
         public static int SysExType;
-        public static int BitTestRetuen;
+        public static int BitTestReturn;
 
         public static int PresetNumber;
         public static int SongNumber;
