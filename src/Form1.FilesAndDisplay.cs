@@ -21,8 +21,7 @@ namespace QuaraRia
                 // unit replaces the current edit.
                 if (MdlGlobalConstant.ChangeCheck == 1)
                 {
-                    bool StateyesNo = Interaction.MsgBox("The SELVONEX MK-V must be in SETUP->UTILITY->MIDI SYX DATA.\r\nThe current edit will be changed. Do you want to continue?", global::Microsoft.VisualBasic.MsgBoxStyle.YesNo, "WARNING") == global::Microsoft.VisualBasic.MsgBoxResult.No;
-                    if (StateyesNo == true)
+                    if (Interaction.MsgBox("The SELVONEX MK-V must be in SETUP->UTILITY->MIDI SYX DATA.\r\nThe current edit will be changed. Do you want to continue?", global::Microsoft.VisualBasic.MsgBoxStyle.YesNo, "WARNING") == global::Microsoft.VisualBasic.MsgBoxResult.No)
                     {
                         return;
                     }
@@ -33,8 +32,7 @@ namespace QuaraRia
                 }
                 else
                 {
-                    bool StateyesNo = Interaction.MsgBox("The SELVONEX MK-V must be in SETUP->UTILITY->MIDI SYSEX DATA.\r\nDo you want to continue?", global::Microsoft.VisualBasic.MsgBoxStyle.YesNo, "WARNING") == global::Microsoft.VisualBasic.MsgBoxResult.No;
-                    if (StateyesNo == true)
+                    if (Interaction.MsgBox("The SELVONEX MK-V must be in SETUP->UTILITY->MIDI SYSEX DATA.\r\nDo you want to continue?", global::Microsoft.VisualBasic.MsgBoxStyle.YesNo, "WARNING") == global::Microsoft.VisualBasic.MsgBoxResult.No)
                     {
                         return;
                     }
@@ -71,8 +69,7 @@ namespace QuaraRia
             }
             else
             {
-                var Answer = Interaction.MsgBox("                       Do you want to save?", global::Microsoft.VisualBasic.MsgBoxStyle.YesNoCancel, "WARNING");
-                switch (Answer)
+                switch (Interaction.MsgBox("                       Do you want to save?", global::Microsoft.VisualBasic.MsgBoxStyle.YesNoCancel, "WARNING"))
                 {
                     case global::Microsoft.VisualBasic.MsgBoxResult.Yes:
                         {
@@ -268,8 +265,7 @@ namespace QuaraRia
             }
             else
             {
-                var Answer = Interaction.MsgBox("                       Do you want to save?", global::Microsoft.VisualBasic.MsgBoxStyle.YesNoCancel, "WARNING");
-                switch (Answer)
+                switch (Interaction.MsgBox("                       Do you want to save?", global::Microsoft.VisualBasic.MsgBoxStyle.YesNoCancel, "WARNING"))
                 {
                     case global::Microsoft.VisualBasic.MsgBoxResult.Yes:
                         {
@@ -544,7 +540,7 @@ namespace QuaraRia
                 {
                     j = MdlGlobalConstant.SysExBuffer[k, 104 + i];
                     if (j > 31 & j < 126)
-                        s = (global::Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Strings.Chr(j)));
+                        s = Conversions.ToString(Strings.Chr(j));
                     else
                     {
                         s = " ";
@@ -557,13 +553,13 @@ namespace QuaraRia
                 // 13 / 6 + 1 = 3 and 13 % 6 + 1 = 2.
                 if (k / 6 + 1 < 10)
                 {
-                    List_Preset.Items.Add(" BK0" + Conversion.Int(k / 6 + 1) + " PRST" + Conversion.Int(k % 6 + 1) + " : " + T_PresetTitle);
-                    List_AvPreset.Items.Add(" BK0" + Conversion.Int(k / 6 + 1) + " PRST" + Conversion.Int(k % 6 + 1) + " : " + T_PresetTitle);
+                    List_Preset.Items.Add(" BK0" + (k / 6 + 1) + " PRST" + (k % 6 + 1) + " : " + T_PresetTitle);
+                    List_AvPreset.Items.Add(" BK0" + (k / 6 + 1) + " PRST" + (k % 6 + 1) + " : " + T_PresetTitle);
                 }
                 else
                 {
-                    List_Preset.Items.Add(" BK" + Conversion.Int(k / 6 + 1) + " PRST" + Conversion.Int(k % 6 + 1) + " : " + T_PresetTitle);
-                    List_AvPreset.Items.Add(" BK" + Conversion.Int(k / 6 + 1) + " PRST" + Conversion.Int(k % 6 + 1) + " : " + T_PresetTitle);
+                    List_Preset.Items.Add(" BK" + (k / 6 + 1) + " PRST" + (k % 6 + 1) + " : " + T_PresetTitle);
+                    List_AvPreset.Items.Add(" BK" + (k / 6 + 1) + " PRST" + (k % 6 + 1) + " : " + T_PresetTitle);
                 }
                 s = "";
                 T_PresetTitle = "";
@@ -574,7 +570,7 @@ namespace QuaraRia
             {
                 j = MdlGlobalConstant.SysExBuffer[360, 104 + i];
                 if (j > 31 & j < 126)
-                    s = (global::Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Strings.Chr(j)));
+                    s = Conversions.ToString(Strings.Chr(j));
                 else
                 {
                     s = " ";
@@ -604,7 +600,7 @@ namespace QuaraRia
                 {
                     j = MdlGlobalConstant.SysExBuffer[k, 48 + i];
                     if (j > 31 & j < 126)
-                        s = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Strings.Chr(j));
+                        s = Conversions.ToString(Strings.Chr(j));
                     else
                     {
                         s = " ";
@@ -614,13 +610,13 @@ namespace QuaraRia
                 // Song rows start at 361, so row 361 is shown as SONG 01.
                 if (k - 360 < 10)
                 {
-                    List_Song.Items.Add(" SONG 0" + Conversion.Int(k - 360) + " : " + T_SongTitle);
-                    List_AvSong.Items.Add(" SONG 0" + Conversion.Int(k - 360) + " : " + T_SongTitle);
+                    List_Song.Items.Add(" SONG 0" + (k - 360) + " : " + T_SongTitle);
+                    List_AvSong.Items.Add(" SONG 0" + (k - 360) + " : " + T_SongTitle);
                 }
                 else
                 {
-                    List_Song.Items.Add(" SONG " + Conversion.Int(k - 360) + " : " + T_SongTitle);
-                    List_AvSong.Items.Add(" SONG " + Conversion.Int(k - 360) + " : " + T_SongTitle);
+                    List_Song.Items.Add(" SONG " + (k - 360) + " : " + T_SongTitle);
+                    List_AvSong.Items.Add(" SONG " + (k - 360) + " : " + T_SongTitle);
                 }
                 s = "";
                 T_SongTitle = "";
@@ -638,10 +634,10 @@ namespace QuaraRia
             do
             {
                 if (i < 9)
-                    List_Set.Items.Add(" SET 0" + Conversion.Int(i + 1));
+                    List_Set.Items.Add(" SET 0" + (i + 1));
                 else
                 {
-                    List_Set.Items.Add(" SET " + Conversion.Int(i + 1));
+                    List_Set.Items.Add(" SET " + (i + 1));
                 }
                 i = i + 1;
             }
@@ -675,7 +671,7 @@ namespace QuaraRia
                 {
                     n = MdlGlobalConstant.SysExBuffer[MdlGlobalConstant.PresetInSong[i], 104 + j];
                     if (n > 31 & n < 126)
-                        s = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Strings.Chr(n));
+                        s = Conversions.ToString(Strings.Chr(n));
                     else
                     {
                         s = " ";
@@ -685,7 +681,7 @@ namespace QuaraRia
                     j = j + 1;
                 }
                 while (!(j > 15));
-                List_PresetInSong.Items.Add(" PRST" + Conversion.Int(i + 1) + " : " + T_SongTitle);
+                List_PresetInSong.Items.Add(" PRST" + (i + 1) + " : " + T_SongTitle);
                 s = "";
                 T_SongTitle = "";
                 i = i + 1;
@@ -726,7 +722,7 @@ namespace QuaraRia
                 {
                     n = MdlGlobalConstant.SysExBuffer[MdlGlobalConstant.SongInSet[i] + 361, 48 + j];
                     if (n > 31 & n < 126)
-                        s = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Strings.Chr(n));
+                        s = Conversions.ToString(Strings.Chr(n));
                     else
                     {
                         s = " ";
@@ -737,10 +733,10 @@ namespace QuaraRia
                 }
                 while (!(j > 15));
                 if (i < 9)
-                    List_SongInSet.Items.Add(" SONG 0" + Conversion.Int(i + 1) + " : " + T_SongTitle);
+                    List_SongInSet.Items.Add(" SONG 0" + (i + 1) + " : " + T_SongTitle);
                 else
                 {
-                    List_SongInSet.Items.Add(" SONG " + Conversion.Int(i + 1) + " : " + T_SongTitle);
+                    List_SongInSet.Items.Add(" SONG " + (i + 1) + " : " + T_SongTitle);
                 }
                 s = "";
                 T_SongTitle = "";

@@ -763,7 +763,6 @@ namespace QuaraRia
         public void UtilityChanged(int Item)
         {
             int[] array = new int[20];
-            int[] array2 = new int[20];
 
             for (int j = 0; j <= 18; j++)
             {
@@ -777,18 +776,17 @@ namespace QuaraRia
 
             for (int j = 0; j <= 18; j++)
             {
-                array2[j] = array[j];
                 MdlGlobalConstant.Utility[j] = array[j];
             }
 
             for (int j = 0; j <= 18; j++)
             {
-                MdlGlobalConstant.SysExBuffer[511, j] = checked((byte)array2[j]);
+                MdlGlobalConstant.SysExBuffer[511, j] = checked((byte)array[j]);
             }
 
             for (int j = 12; j <= 14; j++)
             {
-                MdlGlobalConstant.LpStereo1[checked(j - 12)] = array2[j];
+                MdlGlobalConstant.LpStereo1[checked(j - 12)] = array[j];
             }
 
             if (Item == 12 | Item == 13)
@@ -846,12 +844,12 @@ namespace QuaraRia
             int num = 0;
             int selectedIndex = List_Preset.SelectedIndex;
 
-            switch ((int)Interaction.MsgBox("           Do you really want to copy?", MsgBoxStyle.YesNo, "WARNING") - 6)
+            switch (Interaction.MsgBox("           Do you really want to copy?", MsgBoxStyle.YesNo, "WARNING"))
             {
-                case 0:
+                case MsgBoxResult.Yes:
                     num = 0;
                     break;
-                case 1:
+                case MsgBoxResult.No:
                     num = 1;
                     break;
             }
@@ -860,9 +858,7 @@ namespace QuaraRia
             {
                 if (MdlGlobalConstant.PresetCopy <= 360)
                 {
-                    int k = 0;
-
-                    for (byte j = 127; k <= j; k++)
+                    for (int k = 0; k <= 127; k++)
                     {
 
                         MdlGlobalConstant.SysExBuffer[MdlGlobalConstant.PresetCopy, k] = MdlGlobalConstant.SysExBuffer[selectedIndex, k];
@@ -915,9 +911,7 @@ namespace QuaraRia
                     for (int i = 0; i <= 360; i++)
                     {
 
-                        int k = 8;
-
-                        for (byte j = 31; k <= j; k++)
+                        for (int k = 8; k <= 31; k++)
                         {
 
                             MdlGlobalConstant.SysExBuffer[i, k] = MdlGlobalConstant.SysExBuffer[selectedIndex, k];
@@ -941,12 +935,12 @@ namespace QuaraRia
         {
             int num = 0;
             int selectedIndex = List_Song.SelectedIndex;
-            switch ((int)Interaction.MsgBox("           Do you really want to copy?", MsgBoxStyle.YesNo, "WARNING") - 6)
+            switch (Interaction.MsgBox("           Do you really want to copy?", MsgBoxStyle.YesNo, "WARNING"))
             {
-                case 0:
+                case MsgBoxResult.Yes:
                     num = 0;
                     break;
-                case 1:
+                case MsgBoxResult.No:
                     num = 1;
                     break;
             }
@@ -1014,12 +1008,12 @@ namespace QuaraRia
         {
             int num = 0;
             int selectedIndex = List_Set.SelectedIndex;
-            switch ((int)Interaction.MsgBox("           Do you really want to copy?", MsgBoxStyle.YesNo, "WARNING") - 6)
+            switch (Interaction.MsgBox("           Do you really want to copy?", MsgBoxStyle.YesNo, "WARNING"))
             {
-                case 0:
+                case MsgBoxResult.Yes:
                     num = 0;
                     break;
-                case 1:
+                case MsgBoxResult.No:
                     num = 1;
                     break;
             }
@@ -1086,11 +1080,9 @@ namespace QuaraRia
             while (true)
             {
 
-                int num4;
+                int num = MdlGlobalConstant.SysExBuffer[i_index, checked(104 + NumberChar)];
 
-                int num = num4 = MdlGlobalConstant.SysExBuffer[i_index, checked(104 + NumberChar)];
-
-                if (num > 31 & num4 < 126)
+                if (num > 31 & num < 126)
 
                 {ini_TextChar = Conversions.ToString(Strings.Chr(num));
                 }
@@ -1112,9 +1104,7 @@ namespace QuaraRia
 
             }
 
-            TextBox txtPresetTitle = TxtPresetTitle;
-
-            txtPresetTitle.Text += Strings.RTrim(text);
+            TxtPresetTitle.Text += Strings.RTrim(text);
 
             TitleNumber.Text = Conversions.ToString(Strings.Len(TxtPresetTitle.Text)) + " / 16 ";
 

@@ -11,16 +11,13 @@ namespace QuaraRia
         {
             int PresetNumberChk;
             int i;
-            int LoopCount;
             string PresetTitleTmp;
             int StoreAsc;
-            string PresetTitleTmp1;
 
             PresetNumberChk = List_Preset.SelectedIndex;
             i = 0;
 
             PresetTitleTmp = Strings.RTrim(TxtPresetTitle.Text) + "                ";
-            PresetTitleTmp1 = "";
             MdlGlobalConstant.PresetNumber = List_Preset.SelectedIndex;
             for (i = 1; i <= 16; i++)
             {
@@ -48,9 +45,8 @@ namespace QuaraRia
                 if (MdlGlobalConstant.PresetInSong[i] == List_Preset.SelectedIndex)
                     List_PresetInSong.Items[i] = " PRST" + Conversions.ToString(i + 1) + " : " + TxtPresetTitle.Text;
                 i = i + 1;
-                LoopCount = 5;
             }
-            while (i <= LoopCount);
+            while (i <= 5);
         }
 
         private void List_Song_MouseClick(object sender, global::System.Windows.Forms.MouseEventArgs e)
@@ -71,7 +67,6 @@ namespace QuaraRia
             string AscTrans;
             string AscTrans2;
             int i;
-            int LoopCount;
 
             AscTrans = "";
             AscTrans2 = "";
@@ -88,9 +83,8 @@ namespace QuaraRia
                 }
                 AscTrans = AscTrans + AscTrans2;    // 指定した文字列を格納しています。
                 i = i + 1;
-                LoopCount = 15;
             }
-            while (i <= LoopCount);
+            while (i <= 15);
 
             TxtSongTitle.Text = TxtSongTitle.Text + Strings.RTrim(AscTrans);
             SongTitleNumber.Text = Conversions.ToString(Strings.Len(TxtSongTitle.Text)) + " / 16 ";
@@ -118,16 +112,13 @@ namespace QuaraRia
         {
             int SongNumberChk;
             int i;
-            int LoopCount;
             string SongTitleTmp;
             int StoreAsc;
-            string SongTitleTmp1;
 
             SongNumberChk = List_Song.SelectedIndex;
             i = 0;
 
             SongTitleTmp = Strings.RTrim(TxtSongTitle.Text) + "                ";
-            SongTitleTmp1 = "";
             MdlGlobalConstant.SongNumber = List_Song.SelectedIndex;
             for (i = 1; i <= 16; i++)
             {
@@ -157,9 +148,8 @@ namespace QuaraRia
                         List_SongInSet.Items[i] = " SONG " + Conversions.ToString(SongNumberChk + 1) + " : " + TxtSongTitle.Text;
                     }
                 i = i + 1;
-                LoopCount = 39;
             }
-            while (i <= LoopCount);
+            while (i <= 39);
         }
 
 
@@ -172,7 +162,7 @@ namespace QuaraRia
 
             SongNumberChk = List_Song.SelectedIndex;
             PresetInSongChk = List_PresetInSong.SelectedIndex;
-            List_AvPreset.SelectedIndex = (int)MdlGlobalConstant.PresetInSong[PresetInSongChk];
+            List_AvPreset.SelectedIndex = MdlGlobalConstant.PresetInSong[PresetInSongChk];
             BpmMsb = MdlGlobalConstant.SysExBuffer[SongNumberChk + 361, PresetInSongChk * 8 + 2];
             BpmLsb = MdlGlobalConstant.SysExBuffer[SongNumberChk + 361, PresetInSongChk * 8 + 3];
             MdlGlobalConstant.SongBpm = BpmMsb * 128 + BpmLsb;
@@ -286,7 +276,6 @@ namespace QuaraRia
                 int i;
                 string HexText;
                 string Tmp;
-                int LoopCount;
 
                 RecordNumber = Conversions.ToInteger(TextBox1.Text);
                 HexText = "";
@@ -321,13 +310,11 @@ namespace QuaraRia
                             HexText = HexText + Conversions.ToString(Offset) + ":" + Conversion.Hex(MdlGlobalConstant.SysExBuffer[RecordNumber, Offset]) + "   ";
                         }
                         i = i + 1;
-                        LoopCount = 15;
                     }
-                    while (i <= LoopCount);
+                    while (i <= 15);
                     BufferWritePoint = BufferWritePoint + 1;
-                    LoopCount = 7;
                 }
-                while (BufferWritePoint <= LoopCount);
+                while (BufferWritePoint <= 7);
                 RichTextBox1.Text = HexText;
                 i = 0;
                 do
@@ -339,9 +326,8 @@ namespace QuaraRia
                         Tmp = Tmp + Conversion.Hex(MdlGlobalConstant.FirmwareBuffer[RecordNumber, i]) + " ";
                     }
                     i = i + 1;
-                    LoopCount = 49;
                 }
-                while (i <= LoopCount);
+                while (i <= 49);
                 RichTextBox4.Text = Tmp;
             }
         }
@@ -352,7 +338,6 @@ namespace QuaraRia
             {
                 int[] SelectIa_ChkArray = new int[8];
                 int i;
-                int LoopCount;
 
                 i = 0;
                 do
@@ -364,9 +349,8 @@ namespace QuaraRia
                         SelectIa_ChkArray[i] = 0;
                     }
                     i = i + 1;
-                    LoopCount = 6;
                 }
-                while (i <= LoopCount);
+                while (i <= 6);
                 MdlGlobalConstant.SysExBuffer[List_Preset.SelectedIndex, 0] = (byte)(SelectIa_ChkArray[0] * 1 + SelectIa_ChkArray[1] * 2 + SelectIa_ChkArray[2] * 4 + SelectIa_ChkArray[3] * 8 + SelectIa_ChkArray[4] * 16 + SelectIa_ChkArray[5] * 32 + SelectIa_ChkArray[6] * 64);
             }
         }
@@ -376,7 +360,6 @@ namespace QuaraRia
             {
                 int[] SelectIa_ChkArray = new int[8];
                 int i;
-                int LoopCount;
 
                 i = 0;
                 do
@@ -388,9 +371,8 @@ namespace QuaraRia
                         SelectIa_ChkArray[i] = 0;
                     }
                     i = i + 1;
-                    LoopCount = 6;
                 }
-                while (i <= LoopCount);
+                while (i <= 6);
                 MdlGlobalConstant.SysExBuffer[List_Preset.SelectedIndex, 1] = (byte)(SelectIa_ChkArray[0] * 1 + SelectIa_ChkArray[1] * 2 + SelectIa_ChkArray[2] * 4 + SelectIa_ChkArray[3] * 8 + SelectIa_ChkArray[4] * 16 + SelectIa_ChkArray[5] * 32 + SelectIa_ChkArray[6] * 64);
             }
         }
@@ -400,7 +382,6 @@ namespace QuaraRia
             {
                 int[] SelectIa_ChkArray = new int[8];
                 int i;
-                int LoopCount;
 
                 i = 0;
                 do
@@ -412,9 +393,8 @@ namespace QuaraRia
                         SelectIa_ChkArray[i] = 0;
                     }
                     i = i + 1;
-                    LoopCount = 4;
                 }
-                while (i <= LoopCount);
+                while (i <= 4);
                 MdlGlobalConstant.SysExBuffer[List_Preset.SelectedIndex, 2] = (byte)(SelectIa_ChkArray[0] * 1 + SelectIa_ChkArray[1] * 2 + SelectIa_ChkArray[2] * 4 + SelectIa_ChkArray[3] * 8 + SelectIa_ChkArray[4] * 16);
             }
         }
@@ -424,7 +404,6 @@ namespace QuaraRia
             {
                 int[] SelectIa_ChkArray = new int[8];
                 int i;
-                int LoopCount;
 
                 i = 0;
                 do
@@ -436,9 +415,8 @@ namespace QuaraRia
                         SelectIa_ChkArray[i] = 0;
                     }
                     i = i + 1;
-                    LoopCount = 6;
                 }
-                while (i <= LoopCount);
+                while (i <= 6);
                 MdlGlobalConstant.SysExBuffer[List_Preset.SelectedIndex, 3] = (byte)(SelectIa_ChkArray[0] * 1 + SelectIa_ChkArray[1] * 2 + SelectIa_ChkArray[2] * 4 + SelectIa_ChkArray[3] * 8 + SelectIa_ChkArray[4] * 16 + SelectIa_ChkArray[5] * 32 + SelectIa_ChkArray[6] * 64);
             }
         }
@@ -447,8 +425,6 @@ namespace QuaraRia
         {
             int StoreInteger;
             int i;
-            int LoopCount;
-            int LoopCount1;
 
             BpmPSel_CmbBox.Items.Add("PST");
             BpmPSel_CmbBox.Items.Add("GLB");
@@ -467,9 +443,8 @@ namespace QuaraRia
                         MdlGlobalConstant.SelectCcNum_CmbBox[i].Items.Add(StoreInteger);
                         MdlGlobalConstant.SelectCcVal_CmbBox[i].Items.Add(StoreInteger);
                         i = i + 1;
-                        LoopCount = 7;
                     }
-                    while (i <= LoopCount);
+                    while (i <= 7);
                 }
                 i = 0;
                 {
@@ -477,14 +452,12 @@ namespace QuaraRia
                     {
                         MdlGlobalConstant.SelectXpdlP_CmbBox[i + 2].Items.Add(StoreInteger);
                         i = i + 1;
-                        LoopCount = 3;
                     }
-                    while (i <= LoopCount);
+                    while (i <= 3);
                 }
                 StoreInteger = StoreInteger + 1;
-                LoopCount = 127;
             }
-            while (StoreInteger <= LoopCount);
+            while (StoreInteger <= 127);
             StoreInteger = 0;
             do
             {
@@ -493,16 +466,14 @@ namespace QuaraRia
                 MdlGlobalConstant.SelectPcNum_CmbBox[StoreInteger].Items.Add("OFF");
                 MdlGlobalConstant.SelectCcNum_CmbBox[StoreInteger].Items.Add("OFF");
                 StoreInteger = StoreInteger + 1;
-                LoopCount = 7;
             }
-            while (StoreInteger <= LoopCount);
+            while (StoreInteger <= 7);
 
             XpdlPNum_CmbBox.Items.Add("OFF");
             XpdlPBeg_CmbBox.Items.Add("OFF");
             XpdlPBeg_CmbBox.Items.Add("PDL");
 
             StoreInteger = 1;
-            float StoreInteger2;
             do
             {
                 i = 0;
@@ -512,24 +483,21 @@ namespace QuaraRia
                         MdlGlobalConstant.SelectPcCh_CmbBox[i].Items.Add(StoreInteger);
                         MdlGlobalConstant.SelectCcCh_CmbBox[i].Items.Add(StoreInteger);
                         i = i + 1;
-                        StoreInteger2 = 7;
                     }
-                    while (i <= StoreInteger2);
+                    while (i <= 7);
                 }
                 MdlGlobalConstant.SelectXpdlP_CmbBox[1].Items.Add(StoreInteger);
                 StoreInteger = StoreInteger + 1;
-                StoreInteger2 = 16;
             }
-            while (StoreInteger <= StoreInteger2);
+            while (StoreInteger <= 16);
 
             StoreInteger = 40;
             do
             {
                 BpmPBpm_CmbBox.Items.Add(StoreInteger);
                 StoreInteger = StoreInteger + 1;
-                LoopCount = 209;
             }
-            while (StoreInteger <= LoopCount);
+            while (StoreInteger <= 209);
             BpmPBpm_CmbBox.Items.Add("OFF");
 
             StoreInteger = 0;
@@ -543,14 +511,12 @@ namespace QuaraRia
                         MdlGlobalConstant.SelectGCcVOn_CmbBox[i].Items.Add(StoreInteger);
                         MdlGlobalConstant.SelectGCcVOff_CmbBox[i].Items.Add(StoreInteger);
                         i = i + 1;
-                        LoopCount1 = 27;
                     }
-                    while (i <= LoopCount1);
+                    while (i <= 27);
                 }
                 StoreInteger = StoreInteger + 1;
-                LoopCount = 127;
             }
-            while (StoreInteger <= LoopCount);
+            while (StoreInteger <= 127);
             i = 0;
             {
                 do
@@ -559,9 +525,8 @@ namespace QuaraRia
                     MdlGlobalConstant.SelectGCcVOn_CmbBox[i].Items.Add("OFF");
                     MdlGlobalConstant.SelectGCcVOff_CmbBox[i].Items.Add("OFF");
                     i = i + 1;
-                    LoopCount1 = 25;
                 }
-                while (i <= LoopCount1);
+                while (i <= 25);
             }
             MdlGlobalConstant.SelectGCcNum_CmbBox[27].Items.Add("OFF");
             MdlGlobalConstant.SelectGCcVOn_CmbBox[27].Items.Add("OFF");
@@ -577,15 +542,13 @@ namespace QuaraRia
                     {
                         MdlGlobalConstant.SelectGCcCh_CmbBox[i].Items.Add(StoreInteger);
                         i = i + 1;
-                        LoopCount1 = 27;
                     }
-                    while (i <= LoopCount1);
+                    while (i <= 27);
                 }
                 MidiInCh_CmbBox.Items.Add(StoreInteger);
                 StoreInteger = StoreInteger + 1;
-                LoopCount = 16;
             }
-            while (StoreInteger <= LoopCount);
+            while (StoreInteger <= 16);
 
             MidiInCh_CmbBox.Items.Add("--");
             MidiOutThru_CmbBox.Items.Add("OUT");
@@ -597,9 +560,8 @@ namespace QuaraRia
             {
                 UtilOpMode_CmbBox.Items.Add("SET " + Conversions.ToString(StoreInteger));
                 StoreInteger = StoreInteger + 1;
-                LoopCount = 40;
             }
-            while (StoreInteger <= LoopCount);
+            while (StoreInteger <= 40);
 
             UtilClickless_CmbBox.Items.Add("OFF");
             UtilClickless_CmbBox.Items.Add("I/O BF CHANGE");
@@ -614,9 +576,8 @@ namespace QuaraRia
             {
                 UtilMaxBankNum_CmbBox.Items.Add(StoreInteger);
                 StoreInteger = StoreInteger + 1;
-                LoopCount = 60;
             }
-            while (StoreInteger <= LoopCount);
+            while (StoreInteger <= 60);
 
             UtilDupPcSend_CmbBox.Items.Add("OFF");
             UtilDupPcSend_CmbBox.Items.Add("ON");
@@ -635,9 +596,8 @@ namespace QuaraRia
             {
                 UtilXpdlRate_CmbBox.Items.Add(Conversions.ToString(StoreInteger) + " ms");
                 StoreInteger = StoreInteger + 1;
-                LoopCount = 50;
             }
-            while (StoreInteger <= LoopCount);
+            while (StoreInteger <= 50);
 
             UtilFs1_CmbBox.Items.Add("LATCHED");
             UtilFs1_CmbBox.Items.Add("MOMENTARY");
@@ -700,14 +660,12 @@ namespace QuaraRia
                             PresetCopy_CmbBox.Items.Add(" BK" + Conversions.ToString(StoreInteger) + " PRST" + Conversions.ToString(i1));
                         }
                         i1 = i1 + 1;
-                        LoopCount = 6;
                     }
-                    while (i1 <= LoopCount);
+                    while (i1 <= 6);
                 }
                 StoreInteger = StoreInteger + 1;
-                LoopCount = 60;
             }
-            while (StoreInteger <= LoopCount);
+            while (StoreInteger <= 60);
             PresetCopy_CmbBox.Items.Add(" GLOB PRST");
             PresetCopy_CmbBox.Items.Add(" All PRST (ROUTING)");
 
@@ -721,9 +679,8 @@ namespace QuaraRia
                     SongCopy_CmbBox.Items.Add(" SONG " + Conversions.ToString(StoreInteger));
                 }
                 StoreInteger = StoreInteger + 1;
-                LoopCount = 99;
             }
-            while (StoreInteger <= LoopCount);
+            while (StoreInteger <= 99);
 
             StoreInteger = 1;
             do
@@ -735,18 +692,16 @@ namespace QuaraRia
                     SetCopy_CmbBox.Items.Add(" SET " + Conversions.ToString(StoreInteger));
                 }
                 StoreInteger = StoreInteger + 1;
-                LoopCount = 40;
             }
-            while (StoreInteger <= LoopCount);
+            while (StoreInteger <= 40);
 
             StoreInteger = 40;
             do
             {
                 BpmSBpm_CmbBox.Items.Add(StoreInteger);
                 StoreInteger = StoreInteger + 1;
-                LoopCount = 209;
             }
-            while (StoreInteger <= LoopCount);
+            while (StoreInteger <= 209);
             BpmSBpm_CmbBox.Items.Add("PST");
             BpmSBpm_CmbBox.Items.Add("GLB");
         }

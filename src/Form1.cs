@@ -143,19 +143,10 @@ private void Form1_Load(object sender, System.EventArgs e)
     }
     MINComboBox.Items.Clear();
     MOUTComboBox.Items.Clear();
-    {
-        var withBlock = MINComboBox;
-        mdlMidi.MidiInputDeviceComboSet(ref withBlock);
-        MINComboBox = withBlock;
-    }
-    {
-        // Both calls pass MINComboBox and assign the result back to it; the lists are cleared
-        // right after, so the combo boxes are rebuilt only from the global name arrays these calls
-        // fill.
-        var withBlock = MINComboBox;
-        mdlMidi.MidiOutputDeviceComboSet(ref withBlock);
-        MINComboBox = withBlock;
-    }
+    mdlMidi.MidiInputDeviceComboSet(MINComboBox);
+    // Both calls fill MINComboBox; the lists are cleared right after, so the combo boxes are
+    // rebuilt only from the global name arrays these calls fill.
+    mdlMidi.MidiOutputDeviceComboSet(MINComboBox);
     // Entry 0 of each list is always "None", so index 1 is the first real device and an index of 0
     // means no device is chosen.
     MINComboBox.Items.Clear();
@@ -186,9 +177,6 @@ private void Form1_Load(object sender, System.EventArgs e)
     {
         mdlMidi.MidiInDeviceNameSet(Conversions.ToString(MINComboBox.Items[1]));
         mdlMidi.MidiOutDeviceNameSet(Conversions.ToString(MOUTComboBox.Items[0]));
-    }
-    else
-    {
     }
     // These settings, and the later reset of both boxes to "None", run after the block above, so
     // the last device names passed to mdlMidi here are NameInputDevice and NameOutputDevice.

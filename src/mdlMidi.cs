@@ -105,7 +105,7 @@ namespace QuaraRia
         private static IntPtr[] InHeaders = new IntPtr[0];
         private static readonly int HeaderSize = Marshal.SizeOf(typeof(MIDIHDR));
 
-        public static void MidiInputDeviceComboSet(ref ComboBox CmbBox)
+        public static void MidiInputDeviceComboSet(ComboBox CmbBox)
         {
             int i;
             MIDIINCAPS Caps = new MIDIINCAPS();
@@ -117,7 +117,7 @@ namespace QuaraRia
             }
         }
 
-        public static void MidiOutputDeviceComboSet(ref ComboBox CmbBox)
+        public static void MidiOutputDeviceComboSet(ComboBox CmbBox)
         {
             int i;
             MIDIOUTCAPS Caps = new MIDIOUTCAPS();
