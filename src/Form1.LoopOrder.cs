@@ -312,8 +312,8 @@ namespace QuaraRia
                 }
             }
             // The line style picks the image set that DisplayLoopOrder indexes. Only the None set
-            // has 14 entries, indices 0 to 13. The other sets have 10, so the vertical-branch
-            // indices 10, 12 and 13 go past the end of them.
+            // has 14 entries, indices 0 to 13; the other sets have 10. DisplayLoopOrder uses
+            // indices 10, 12 and 13 only after two splits in row 0, which set LineStatus to 0.
             if (MdlGlobalConstant.LineStatus == 0) // None
             {
                 MdlGlobalConstant.SelectLine_Image = new Image[14] { QuaraRia.My.Resources.Resources.MIX00, QuaraRia.My.Resources.Resources.MIX01, QuaraRia.My.Resources.Resources.MIX02, QuaraRia.My.Resources.Resources.MIX03, QuaraRia.My.Resources.Resources.MIX04, QuaraRia.My.Resources.Resources.MIX05, QuaraRia.My.Resources.Resources.MIX06, QuaraRia.My.Resources.Resources.MIX07, QuaraRia.My.Resources.Resources.MIX08, QuaraRia.My.Resources.Resources.MIX09, QuaraRia.My.Resources.Resources.MIX0A, QuaraRia.My.Resources.Resources.MIX0B, QuaraRia.My.Resources.Resources.MIX0C, QuaraRia.My.Resources.Resources.MIX0D };
@@ -534,7 +534,6 @@ namespace QuaraRia
                     int rtn2 = MdlGlobalConstant.RtnBf1;
                     int rtn33 = MdlGlobalConstant.RtnBf2;
                     LoopOrderConvert(MdlGlobalConstant.LoopOrderBf1[0, j]);  // Below
-                    int rtn34 = MdlGlobalConstant.RtnBf1;
                     int rtn44 = MdlGlobalConstant.RtnBf2;
                     if (rtn32 == 0)
                     {
