@@ -9,7 +9,7 @@ namespace QuaraRia.Tests
     public class TransferTests
     {
         [Fact]
-        public void EveryJobAsksForItsDeviceFirst()
+        public void EveryTransferAsksForItsDeviceFirst()
         {
             Form1 Form = TestHelper.Start();
             try
