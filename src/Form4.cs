@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace QuaraRia
@@ -7,34 +6,16 @@ namespace QuaraRia
     /// <summary>
     /// To unit: sends OutBuffer's 512 records, one SysEx message each, to the MIDI OUT device.
     /// </summary>
-    public class Form4 : Form
+    public class Form4 : TransferForm
     {
         // The pause between two records, in ms, so that the unit can store each one.
         private const int RecordPause = 20;
 
-        private Label Label1;
-        private ProgressBar ProgressBar1;
-        private Timer Timer1;
         private int Record;
 
-        public Form4()
+        public Form4() : base("To Unit", "Sending the data ...", RecordPause)
         {
-            Text = "To Unit";
-            ClientSize = new Size(360, 80);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterScreen;
-            Label1 = new Label();
-            Label1.SetBounds(12, 12, 336, 18);
-            Label1.Text = "Sending the data ...";
-            ProgressBar1 = new ProgressBar();
-            ProgressBar1.SetBounds(12, 40, 336, 20);
             ProgressBar1.Maximum = 512;
-            Controls.Add(Label1);
-            Controls.Add(ProgressBar1);
-            Timer1 = new Timer();
-            Timer1.Interval = RecordPause;
             Timer1.Tick += Timer1_Tick;
             Load += Form4_Load;
             FormClosed += Form4_FormClosed;

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace QuaraRia
@@ -8,31 +7,13 @@ namespace QuaraRia
     /// From unit: waits on the MIDI IN device for the unit's dump, 512 records of 138 bytes, into
     /// InBuffer, then checks and shows it. Closing the form stops the waiting.
     /// </summary>
-    public class Form5 : Form
+    public class Form5 : TransferForm
     {
-        private Label Label1;
-        private ProgressBar ProgressBar1;
-        private Timer Timer1;
         private int Received;  // bytes of InBuffer filled so far
 
-        public Form5()
+        public Form5() : base("From Unit", "Waiting for the data ...", 10)
         {
-            Text = "From Unit";
-            ClientSize = new Size(360, 80);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterScreen;
-            Label1 = new Label();
-            Label1.SetBounds(12, 12, 336, 18);
-            Label1.Text = "Waiting for the data ...";
-            ProgressBar1 = new ProgressBar();
-            ProgressBar1.SetBounds(12, 40, 336, 20);
             ProgressBar1.Maximum = 512;
-            Controls.Add(Label1);
-            Controls.Add(ProgressBar1);
-            Timer1 = new Timer();
-            Timer1.Interval = 10;
             Timer1.Tick += Timer1_Tick;
             Load += Form5_Load;
             FormClosed += Form5_FormClosed;
